@@ -27,11 +27,6 @@ public partial class MainScrF : MonoBehaviour {
 	public Vector2 lEventScrollPos ;
 	public Rect lEventScrollArea, lEventScrollDispArea;
 
-	[System.NonSerialized]
-	public static int gSelectHorseNo ;
-	[System.NonSerialized]
-	public static int gSelectEventType ;
-
 	/// <summary>
 	/// Gates the world-race button in Draw_SelectRaceType.
 	/// </summary>
@@ -48,7 +43,7 @@ public partial class MainScrF : MonoBehaviour {
 	/// </summary>
 	public int lMsgCount;
 
-	public override void Draw_ItemName( Vector4 lVector4, string lItemName) {
+	public virtual void Draw_ItemName( Vector4 lVector4, string lItemName) {
 		
 		// Same translucent backdrop; white is restored before the name is drawn.
 		GUI.color = new Color( 1, 1, 1, 0.2F );
@@ -59,7 +54,7 @@ public partial class MainScrF : MonoBehaviour {
 	}
 
 
-	public override void Draw_ChangeItemResult(int lCount, string lDesc , int lCurFlag , int lNewFlag , int lDisplayFlag ) {
+	public virtual void Draw_ChangeItemResult(int lCount, string lDesc , int lCurFlag , int lNewFlag , int lDisplayFlag ) {
 		
 		int lLeft = 0, lTop = 0 ; 
 		// There are only four result slots, laid out as a 2x2 grid (left 472/635, top 501/538). A
@@ -84,7 +79,7 @@ public partial class MainScrF : MonoBehaviour {
 		}
 	}	
 
-	public override void Draw_PubMsg() {
+	public virtual void Draw_PubMsg() {
 		
 		DrawF.DrawSimpleTexture( TexMA_notice_bar_1, 168 , 50 );
 		DrawF.DrawSimpleTexture( TexMA_notice_bar_2, 358 , 50 );
@@ -134,7 +129,7 @@ public partial class MainScrF : MonoBehaviour {
 		ButSendPublicMsg = DrawF.DrawButtonDown( TexMA_notice_bar_loudspeaker, 158 , 50 , lMDSendPublicMsg);
 	}
 
-	public override void Draw_SelectRaceType() {
+	public virtual void Draw_SelectRaceType() {
 
 		bool lb = true;
 		DrawF.Draw_Dark_BG();
@@ -151,7 +146,7 @@ public partial class MainScrF : MonoBehaviour {
 	}
 
 	
-	public override void Draw_ButtonBar() {
+	public virtual void Draw_ButtonBar() {
 		ButStable = DrawF.DrawButtonDown( TexMA_btn_room , (int)PubF.gLButton1.xMin ,(int)PubF.gLButton1.yMin  , lMDStable );
 		// The button takes an extra flag when gNewUser equals 33, together with the elapsed time.
 		ButRun = DrawF.DrawButtonDown( TexMA_btn_race, (int)PubF.gLButton2.xMin  , (int)PubF.gLButton2.yMin , lMDRun , PubF.gNewUser == 33 , PubF.gTimeElapsed ); // 放二招Tips
@@ -166,7 +161,7 @@ public partial class MainScrF : MonoBehaviour {
 		string lstr = PubF.getAdvBuyHorseDate();
 	}
 
-	public override void Draw_News() {
+	public virtual void Draw_News() {
 		// 畫News List ... 
 		int lTop = 44;
 		Vector4 myV = DrawF.Draw_NewBox( 2, 710, 540 , true );
@@ -210,7 +205,7 @@ public partial class MainScrF : MonoBehaviour {
 
 	}
 	
-	public override void Draw_Events() {
+	public virtual void Draw_Events() {
 		int lTop = 90 ;
 		int i=0, j=0;
 		string lDate = string.Empty ;
@@ -307,7 +302,7 @@ public partial class MainScrF : MonoBehaviour {
 	
 	
 	// 無凡爾賽馬數之人 , 區鑽贈送
-	public override void Draw_FirstBuyHorse() {
+	public virtual void Draw_FirstBuyHorse() {
 		DrawF.Draw_Dark_BG() ;
 		DrawF.DrawSimpleTexture( TexMA_btn_first_time_purchase_box , 230 , 90 ) ;
 		DrawF.DrawSimpleTexture( TexLC_btn_first_time_purchase_box_type , 470, 240 ) ; // 底色外面相框 509x198
@@ -315,7 +310,7 @@ public partial class MainScrF : MonoBehaviour {
 		DrawF.DrawText( TxtF.Shop_PayNow, 510 , 360 ,  207 , 81, new Vector3( 1, 1, 0 ), Color.black , PubF.gDefaultColor , 4 ) ;
 	}
 	
-	public override void Draw_SecondBuyItem() {
+	public virtual void Draw_SecondBuyItem() {
 		DrawF.Draw_Dark_BG() ;
 		DrawF.DrawSimpleTexture( TexMA_btn_first_time_item_pack_box , 230 , 90 ) ;
 		DrawF.DrawSimpleTexture( TexLC_btn_first_time_item_pack_box , 470, 240 ) ; 
@@ -324,7 +319,7 @@ public partial class MainScrF : MonoBehaviour {
 	}
 
 	
-	public override void Draw_RegisterWorldRace(){
+	public virtual void Draw_RegisterWorldRace(){
 		int lRawNo = 1;
 		int lIntField = 0, lClass = 0, lLand = 0, lGround = 0;
 		string lDesc = string.Empty;
