@@ -267,12 +267,16 @@ namespace UnityEngine
 		public static int height = 720;
 	}
 
+	// Set by the host each frame: the pointer in screen pixels (y up from the bottom, as the engine
+	// gives it) and the left button's state.
 	public static class Input
 	{
 		public static Vector3 mousePosition;
-		public static bool mouseDown;
+		public static bool mouseHeld, mousePressed, mouseReleased;
 		public static bool multiTouchEnabled = true;
-		public static bool GetMouseButton(int button) { return mouseDown; }
+		public static bool GetMouseButton(int button) { return mouseHeld; }
+		public static bool GetMouseButtonDown(int button) { return mousePressed; }
+		public static bool GetMouseButtonUp(int button) { return mouseReleased; }
 		public static void ResetInputAxes() { }
 	}
 
