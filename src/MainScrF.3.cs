@@ -431,4 +431,184 @@ public partial class MainScrF : MonoBehaviour {
 		ButRegisterWorldRaceConfirm = DrawF.Draw_NewButtonDown( 11, (int)(myV.x + 225) , lTop, 150, lRegisterCredits , lMDRegisterWorldRaceConfirm, PubF.gNewUser == 25 , PubF.gTimeElapsed );		
 	}
 
+
+	/// <summary>
+	/// Called by the engine each frame: the frame time, the stable animation, a running training
+	/// and the pending network request.
+	/// </summary>
+	public virtual void Update() {
+		PubF.gTimeElapsed = Time.deltaTime * 1000;
+		RandomHorseAnimation();
+		if ( lTrainingProcess ) {
+			TrainingRun( 0, gSelectTrainingNo );
+			Training_SetCamera();
+		}
+		NetProcessF.Net_Process();
+	}
+
+	/// <summary>
+	/// Draws the screen that gMainScreen names, then the daily gift and the message box over it.
+	/// The screen's own clicks are handled only while neither of those nor a request is up.
+	/// </summary>
+	public virtual void OnGUI() {
+		if ( gMainScreen == 1 ) {
+			Draw_ButtonBar();
+			Draw_PubMsg();
+			gMsgSend = GUI.TextField( PubF.ARect( 201, 95, 400, 40 ), gMsgSend, 60 );
+		}
+		else if ( gMainScreen == 2 ) Draw_News();
+		else if ( gMainScreen == 3 ) Draw_Events();
+		else if ( gMainScreen == 4 ) Draw_SelectRaceType();
+		else if ( gMainScreen == 5 ) Draw_HorseItem();
+		else if ( gMainScreen == 6 ) Draw_FirstBuyHorse();
+		else if ( gMainScreen == 7 ) Draw_SecondBuyItem();
+		else if ( gMainScreen == 16 ) Draw_RegisterWorldRace();
+
+		bool lFree = !( DailyGiftF.gShowDailyGift || MsgBoxF.gShowMsgBox || NetProcessF.gNetProcessStart );
+		if ( DailyGiftF.gShowDailyGift ) DailyGiftF.Draw_DailyGift( PubF.gTimeElapsed );
+		if ( MsgBoxF.gShowMsgBox ) MsgBoxF.Draw_MsgBox();
+		if ( lFree ) {
+			MouseDown();
+			MouseUp();
+		}
+	}
+
+	/// <summary>
+	/// Sets the pressed look of the current screen's buttons while the pointer is held on them.
+	/// </summary>
+	public virtual void MouseDown() {
+		Vector2 lPos = ControlF.MouseDownEvent();
+		if ( gMainScreen == 1 ) {
+			lMDStable = ControlF.isMouseDown( ButStable, lPos.x, lPos.y );
+			lMDRun = ControlF.isMouseDown( ButRun, lPos.x, lPos.y );
+			lMDNews = ControlF.isMouseDown( ButNews, lPos.x, lPos.y );
+			lMDSendPublicMsg = ControlF.isMouseDown( ButSendPublicMsg, lPos.x, lPos.y );
+		}
+		else if ( gMainScreen == 2 ) {
+			lMDNews_Events = ControlF.isMouseDown( ButNews_Events, lPos.x, lPos.y );
+			lMDNews_LoginGift = ControlF.isMouseDown( ButNews_LoginGift, lPos.x, lPos.y );
+			lMDNews_Friend = ControlF.isMouseDown( ButNews_Friend, lPos.x, lPos.y );
+		}
+		else if ( gMainScreen == 3 ) {
+			lMDEvents1 = ControlF.isMouseDown( ButEvents1, lPos.x, lPos.y );
+			lMDEvents2 = ControlF.isMouseDown( ButEvents2, lPos.x, lPos.y );
+			lMDEvents3 = ControlF.isMouseDown( ButEvents3, lPos.x, lPos.y );
+		}
+		else if ( gMainScreen == 4 ) lMDWorldRace = ControlF.isMouseDown( ButWorldRace, lPos.x, lPos.y );
+		else if ( gMainScreen == 5 ) {
+			for ( int i = 1; i < ButSelectItem.Length; i++ ) lMDSelectItem[i] = ControlF.isMouseDown( ButSelectItem[i], lPos.x, lPos.y );
+			lMDNewItem_Confirm = ControlF.isMouseDown( ButNewItem_Confirm, lPos.x, lPos.y );
+		}
+		else if ( gMainScreen == 6 ) lMDFirstBuyHorseBuy = ControlF.isMouseDown( PubF.ARect( 510, 360, 207, 81 ), lPos.x, lPos.y );
+		else if ( gMainScreen == 7 ) lMDSecondBuyItemBuy = ControlF.isMouseDown( PubF.ARect( 510, 360, 207, 81 ), lPos.x, lPos.y );
+	}
+
+	/// <summary>
+	/// Acts on a release over one of the current screen's buttons. Screens 5, 6 and 7 have no
+	/// close of their own: a release that hits none of their buttons goes back to the main screen.
+	/// </summary>
+	public virtual void MouseUp() {
+		Vector2 lPos = ControlF.MouseUpEvent();
+		if ( lPos.x < 0 ) return;
+		if ( gMainScreen == 1 ) {
+			if ( ControlF.isMouseUp( ButNews, lPos.x, lPos.y ) ) gMainScreen = 2;
+			else if ( ControlF.isMouseUp( ButRun, lPos.x, lPos.y ) ) gMainScreen = 4;
+			else if ( ControlF.isMouseUp( ButSendPublicMsg, lPos.x, lPos.y ) ) PrepareSendPublicMsg();
+			else if ( ControlF.isMouseUp( ButStable, lPos.x, lPos.y ) && PubF.gHORID.length > 1 ) gMainScreen = 5;
+			else if ( ControlF.isMouseUp( ButTouchHorse, lPos.x, lPos.y ) ) gAnimatorTounch = true;
+		}
+		else if ( gMainScreen == 2 ) {
+			if ( ControlF.isMouseUp( ButNews_Events, lPos.x, lPos.y ) ) gMainScreen = 3;
+			else if ( ControlF.isMouseUp( ButNews_LoginGift, lPos.x, lPos.y ) ) DailyGiftF.Start_DailyGift( false );
+			else if ( ControlF.isMouseUp( ButNews_Friend, lPos.x, lPos.y ) ) {
+				NetProcessF.gNetProcessStart = true;
+				NetProcessF.gConnectType = "F01";
+			}
+			else if ( ControlF.isMouseUp( ButNews_Close, lPos.x, lPos.y ) ) gMainScreen = 1;
+		}
+		else if ( gMainScreen == 3 ) {
+			if ( ControlF.isMouseUp( ButEventsClose, lPos.x, lPos.y ) ) gMainScreen = 1;
+			else if ( ControlF.isMouseUp( ButEvents1, lPos.x, lPos.y ) ) gSelectEventType = 1;
+			else if ( ControlF.isMouseUp( ButEvents2, lPos.x, lPos.y ) ) gSelectEventType = 2;
+			else if ( ControlF.isMouseUp( ButEvents3, lPos.x, lPos.y ) ) gSelectEventType = 3;
+		}
+		else if ( gMainScreen == 4 ) {
+			if ( ControlF.isMouseUp( ButSelectRaceType, lPos.x, lPos.y ) ) gMainScreen = 1;
+			else if ( ControlF.isMouseUp( ButWorldRace, lPos.x, lPos.y ) ) PrepareWorldRace();
+		}
+		else if ( gMainScreen == 16 ) {
+			if ( ControlF.isMouseUp( ButRegisterWorldRaceClose, lPos.x, lPos.y ) ) gMainScreen = 1;
+		}
+		else if ( gMainScreen == 5 ) MouseUp_HorseItem( lPos );
+		else if ( gMainScreen == 6 || gMainScreen == 7 ) {
+			if ( ControlF.isMouseUp( PubF.ARect( 510, 360, 207, 81 ), lPos.x, lPos.y ) ) {
+				NetProcessF.gNetProcessStart = true;
+				NetProcessF.gConnectType = "P01";
+			}
+			else gMainScreen = 1;
+		}
+	}
+
+	/// <summary>
+	/// Gear screen: a slot row opens that slot, a choice of the open slot is taken and marks the
+	/// slot as the one to change, a swatch sets the colour of the open slot, and confirm sends the
+	/// item change (a slot was changed) or the colour change.
+	/// </summary>
+	public virtual void MouseUp_HorseItem( Vector2 lPos ) {
+		Rect[] lChoices = null;
+		int i = 0;
+		for ( i = 1; i < ButSelectItem.Length; i++ ) {
+			if ( ControlF.isMouseUp( ButSelectItem[i], lPos.x, lPos.y ) ) {
+				lSelectItem = i;
+				return;
+			}
+		}
+		if ( ControlF.isMouseUp( ButNewItem_Confirm, lPos.x, lPos.y ) ) {
+			if ( gChangeItem > 0 ) PrepareItemUpgrade();
+			else PrepareChangeColor();
+			return;
+		}
+		if ( lSelectItem == 2 || lSelectItem == 3 || lSelectItem == 5 || lSelectItem == 12 ) {
+			for ( i = 1; i < ButShirtColour.Length; i++ ) {
+				if ( ControlF.isMouseUp( ButShirtColour[i], lPos.x, lPos.y ) ) {
+					if ( lSelectItem == 2 ) gSelectLineColour = ComHorseF.gShirtColour[i];
+					else if ( lSelectItem == 12 ) gSelectLegColour = ComHorseF.gShirtColour[i];
+					else gSelectFaceColour1 = ComHorseF.gShirtColour[i];
+					return;
+				}
+			}
+		}
+		if ( lSelectItem == 1 ) lChoices = ButSelectItemHA;
+		else if ( lSelectItem == 3 ) lChoices = ButSelectItemHC;
+		else if ( lSelectItem == 4 ) lChoices = ButSelectItemHD;
+		else if ( lSelectItem == 5 ) lChoices = ButSelectItemHE;
+		else if ( lSelectItem == 6 ) lChoices = ButSelectItemHF;
+		else if ( lSelectItem == 7 ) lChoices = ButSelectItemHG;
+		else if ( lSelectItem == 8 ) lChoices = ButSelectItemHH;
+		else if ( lSelectItem == 9 ) lChoices = ButSelectItemHI;
+		else if ( lSelectItem == 10 ) lChoices = ButSelectItemHJ;
+		else if ( lSelectItem == 11 ) lChoices = ButSelectItemHK;
+		else if ( lSelectItem == 12 ) lChoices = ButSelectItemHL;
+		if ( lChoices != null ) {
+			for ( i = 0; i < lChoices.Length; i++ ) {
+				if ( ControlF.isMouseUp( lChoices[i], lPos.x, lPos.y ) ) {
+					if ( lSelectItem == 1 ) gSelectItemHA = i;
+					else if ( lSelectItem == 3 ) gSelectItemHC = i;
+					else if ( lSelectItem == 4 ) gSelectItemHD = i;
+					else if ( lSelectItem == 5 ) gSelectItemHE = i;
+					else if ( lSelectItem == 6 ) gSelectItemHF = i;
+					else if ( lSelectItem == 7 ) gSelectItemHG = i;
+					else if ( lSelectItem == 8 ) gSelectItemHH = i;
+					else if ( lSelectItem == 9 ) gSelectItemHI = i;
+					else if ( lSelectItem == 10 ) gSelectItemHJ = i;
+					else if ( lSelectItem == 11 ) gSelectItemHK = i;
+					else gSelectItemHL = i;
+					gChangeItem = lSelectItem;
+					return;
+				}
+			}
+		}
+		gMainScreen = 1;
+	}
+
 }

@@ -247,7 +247,7 @@ namespace UnityEngine
 		public static string TextField(Rect position, string text, int maxLength)
 		{
 			if (TypedText != null) { text = TypedText.Length > maxLength ? TypedText.Substring(0, maxLength) : TypedText; TypedText = null; }
-			Drawn.Add(text);
+			if (!string.IsNullOrEmpty(text)) Drawn.Add(text);
 			return text;
 		}
 
