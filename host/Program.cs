@@ -48,7 +48,7 @@ public static class Program
 			Frame();
 		}
 		Frame();
-		Console.WriteLine("--- the screen shows ---");
+		Console.WriteLine("--- screen " + MainScrF.gMainScreen + " shows ---");
 		foreach (string text in GUI.Drawn)
 			Console.WriteLine(text);
 		return 0;

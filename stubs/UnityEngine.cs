@@ -166,7 +166,15 @@ namespace UnityEngine
 	public class GUIStyle
 	{
 		public static readonly GUIStyle none = new GUIStyle();
+		public int fontSize;
+		public FontStyle fontStyle;
+		public TextAnchor alignment;
+		public bool wordWrap;
 	}
+
+	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+
+	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
 
 	public struct Vector2
 	{
