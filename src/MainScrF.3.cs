@@ -574,6 +574,7 @@ public partial class MainScrF : MonoBehaviour {
 					if ( lSelectItem == 2 ) gSelectLineColour = ComHorseF.gShirtColour[i];
 					else if ( lSelectItem == 12 ) gSelectLegColour = ComHorseF.gShirtColour[i];
 					else gSelectFaceColour1 = ComHorseF.gShirtColour[i];
+					PrepareEyeTex();
 					return;
 				}
 			}
