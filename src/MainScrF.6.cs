@@ -69,7 +69,6 @@ public partial class MainScrF : MonoBehaviour {
 	/// <summary>
 	/// The arrows DrawArrowTex puts beside a value that a change raises or lowers.
 	/// </summary>
-	public Texture2D TexPT_arrow_up, TexPT_arrow_down;
 	public Texture2D[] TexMA_btn_calendar_pass, TexRR_tag_result_no, TexTR_btn_training;
 	public Texture2D[] Texequipment_body, Texequipment_head, Texequipment_foot, Texequipment_eye, Texequipment_wool, Texequipment_ear, Texequipment_noisewool, Texequipment_mouth_iron, Texequipment_tongue_belt, Texequipment_other;
 	/// <summary>
@@ -149,11 +148,11 @@ public partial class MainScrF : MonoBehaviour {
 	{
 		if (lNewValue > lOldValue)
 		{
-			DrawF.DrawSimpleTexture(TexPT_arrow_up, lLeft, lTop, 20, 32, lScroll);
+			DrawF.DrawSimpleTexture(PubF.TexPT_status_arrow[1], lLeft, lTop, 20, 32, lScroll);
 		}
 		else if (lNewValue < lOldValue)
 		{
-			DrawF.DrawSimpleTexture(TexPT_arrow_down, lLeft, lTop, 20, 32, lScroll);
+			DrawF.DrawSimpleTexture(PubF.TexPT_status_arrow[2], lLeft, lTop, 20, 32, lScroll);
 		}
 	}
 
@@ -200,8 +199,6 @@ public partial class MainScrF : MonoBehaviour {
 		Texequipment_leg_bg = (Texture2D)PubF.LoadTextureFromRes(Texequipment_leg_bg, "equipment_leg_bg");
 		Texequipment_rope_bg = (Texture2D)PubF.LoadTextureFromRes(Texequipment_rope_bg, "equipment_rope_bg");
 		Textrainer = (Texture2D)PubF.LoadTextureFromRes(Textrainer, "trainer");
-		TexPT_arrow_up = (Texture2D)PubF.LoadTextureFromRes(TexPT_arrow_up, "PT_arrow_up");
-		TexPT_arrow_down = (Texture2D)PubF.LoadTextureFromRes(TexPT_arrow_down, "PT_arrow_down");
 		// Lists counted from 1.
 		for (i = 1; i < Texevent_banner.Length; i++) Texevent_banner[i] = (Texture2D)PubF.LoadTextureFromRes(Texevent_banner[i], "event_banner" + i);
 		for (i = 1; i < TexMA_btn_calendar_pass.Length; i++) TexMA_btn_calendar_pass[i] = (Texture2D)PubF.LoadTextureFromRes(TexMA_btn_calendar_pass[i], "MA_btn_calendar_pass" + i);
