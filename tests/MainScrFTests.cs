@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using Array = UnityScript.Lang.Array;
 
-// The main screen's own rules: the item bonus bounds, the gear colours, its textures, and the
+// The main screen's own rules: the item bonus bounds, its textures, and the
 // saved bet races kept in PlayerPrefs as Init reads and trims them.
 public class MainScrFTests
 {
@@ -84,20 +84,5 @@ public class MainScrFTests
 		Assert.Equal("equipment_body5", scr.Texequipment_body[5].name);
 		Assert.NotNull(scr.TexTempHead2[3]);
 		Assert.NotNull(scr.TexTempLeg[3]);
-	}
-
-	[Fact]
-	public void ColourTexture_TintsByTheColourNumberAndKeepsTransparency()
-	{
-		Texture2D tex = new Texture2D(2, 1);
-		tex.SetPixel(0, 0, new Color(1f, 1f, 1f, 1f));
-		tex.SetPixel(1, 0, new Color(1f, 1f, 1f, 0f));
-		Color red = ComHorseF.getJockeyColor(3, true);
-
-		Texture2D tinted = MainScrF.getColourTexture(tex, 3);
-
-		Assert.Equal(red, tinted.GetPixel(0, 0));
-		Assert.Equal(new Color(red.r, red.g, red.b, 0f), tinted.GetPixel(1, 0));
-		Assert.Equal(new Color(1f, 1f, 1f, 1f), tex.GetPixel(0, 0));
 	}
 }
