@@ -380,9 +380,7 @@ public class DailyGiftF: MonoBehaviour
       	TexMA_login_reward_calcium =( Texture2D )PubF.LoadTextureFromRes( TexMA_login_reward_calcium, "MA_login_reward_calcium");			
       	TexMA_login_reward_electrolyte =( Texture2D )PubF.LoadTextureFromRes( TexMA_login_reward_electrolyte, "MA_login_reward_electrolyte");			
       	TexMA_login_reward_amino_acid =( Texture2D )PubF.LoadTextureFromRes( TexMA_login_reward_amino_acid, "MA_login_reward_amino_acid");			
-      	// The resource name for the teaser texture differs in form from the other names here; it
-      	// must match the asset name exactly.
-      	TexMA_login_reward_teaser=( Texture2D )PubF.LoadTextureFromRes( TexMA_login_reward_teaser, "MA_login_reward_teasericon_recover_cure");			
+      	TexMA_login_reward_teaser=( Texture2D )PubF.LoadTextureFromRes( TexMA_login_reward_teaser, "MA_login_reward_teaser");			
 		TexMA_login_reward_bg =( Texture2D )PubF.LoadTextureFromRes( TexMA_login_reward_bg, "MA_login_reward_bg");	
 		// The title texture is chosen per language by adding PubF.gLangStr to the name.
 		TexMA_login_reward_name				= (Texture2D )PubF.LoadTextureFromRes( TexMA_login_reward_name, "MA_login_reward_name"+ PubF.gLangStr);	

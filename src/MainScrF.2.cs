@@ -226,7 +226,7 @@ public partial class MainScrF : MonoBehaviour
         posY += 80;
         DrawF.Draw_NewButtonDown(1, posX, posY + 6, 260, lMDSelectItem[9], true, lSelectItem == 9);
         DrawF.DrawTextScroll(TxtF.Horse_NewHI[0], posX + 50, posY + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
-        DrawF.DrawButtonDown(Texequipment_other[0], posX, posY, lMDSelectItem[9], true);
+        DrawF.DrawButtonDown(Texequipment_other[gSelectItemHI], posX, posY, lMDSelectItem[9], true);
         if (gSelectItemHI == 0)
         {
             PubF.DrawNumber("x", posX + 4, posY + 5, 20, 20, 4, Color.red, true);

@@ -117,7 +117,7 @@ public partial class MainScrF : MonoBehaviour {
 			// scale the scrolling text does not show.
 			lMsgPos = GUI.BeginScrollView( lMsgScrollDispArea , lMsgPos , lMsgScrollArea, GUIStyle.none , GUIStyle.none ) ;
 
-			if ( !string.Empty.Equals( PubF.gMsgUSRName ) ) DrawF.DrawTextScroll( PubF.gMsgUSRName[ lMsgCount ] + " : " + PubF.gMsgText[ lMsgCount ] , (int) ( PubF.Int( lPubMsgLeft )  ), 0 , 3000 , 60 , 1 , 22 , Color.yellow, GUI.color , 3 , false) ;
+			if ( !string.Empty.Equals( PubF.gMsgUSRName[ lMsgCount ] ) ) DrawF.DrawTextScroll( PubF.gMsgUSRName[ lMsgCount ] + " : " + PubF.gMsgText[ lMsgCount ] , (int) ( PubF.Int( lPubMsgLeft )  ), 0 , 3000 , 60 , 1 , 22 , Color.yellow, GUI.color , 3 , false) ;
 			else DrawF.DrawTextScroll( (string)PubF.gMsgText[ lMsgCount ] , (int) ( PubF.Int( lPubMsgLeft ) ), 0 , 3000 , 60 , 1 , 22  , Color.yellow, GUI.color , 3 , false ) ; 
  			GUI.EndScrollView();
 			

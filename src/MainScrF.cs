@@ -304,9 +304,7 @@ public partial class MainScrF : MonoBehaviour {
 		lStableHorseAnimator[3] = (Animator)ObjHorseHPmodel3.GetComponent("Animator");
 		lStableHorseAnimator[3].CrossFade("StablesIdleA", 0.0f, 0);
 		lStableHorseAnimator[3].SetInteger("StableHorse", 0);
-		// This animator is taken from the third stable model, not the ranch model, so it drives
-		// the same component as slot 3.
-		lStableHorseRanchAnimator = (Animator)ObjHorseHPmodel3.GetComponent("Animator");
+		lStableHorseRanchAnimator = (Animator)ObjHorseHPmodelRanch.GetComponent("Animator");
 		lStableHorseRanchAnimator.CrossFade("StablesIdleA", 0.0f, 0);
 		lStableHorseRanchAnimator.SetInteger("StableHorse", 0);
 		ObjHorseNo[1] = GameObject.Find("HorseNo1");

@@ -286,11 +286,10 @@ public partial class PubF : UnityEngine.MonoBehaviour
 	});
 
 	/// <summary>
-	/// This is only the base address. The relative paths below begin with "/", so joining them to
-	/// this string as it stands gives a doubled slash.
+	/// This is only the base address. The relative paths below begin with "/".
 	/// </summary>
 	[NonSerialized]
-	public static string gLinkIPAddress = "http://203.0.113.41/";
+	public static string gLinkIPAddress = "http://203.0.113.41";
 
 	/// <summary>
 	/// Starts empty, so any link built from it before it is assigned has no header part.

@@ -21,6 +21,8 @@ public class MainScreenTests
 		MainScrF.gMainScreen = 1;
 		MainScrF.gChangeItem = 0;
 		MainScrF.gConfirmNewUser = false;
+		foreach( var f in typeof( MainScrF).GetFields())
+			if( f.IsStatic && f.FieldType == typeof( int) && f.Name.StartsWith( "gSelect") && ( f.Name.Contains( "ItemH") || f.Name.Contains( "Colour"))) f.SetValue( null, 1);
 		PubF.gNewUser = 0;
 		PubF.gMsgText = new Array();
 		PubF.gMsgUSRName = new Array();
@@ -29,8 +31,8 @@ public class MainScreenTests
 
 	void Start( int lHorses)
 	{
-		foreach( Array a in new Array[] { PubF.gHORID, PubF.gHORHR, PubF.gHORAllowTrain })
-			while( a.length > 0) MainScrF.DeleteHorseInfo( 0);
+		foreach( var f in typeof( PubF).GetFields())
+			if( f.Name.StartsWith( "gHOR") && f.FieldType == typeof( Array)) f.SetValue( null, new Array());
 		for( int i = 0; i <= lHorses && lHorses > 0; i++) {
 			MainScrF.PushHorseInfo();
 			PubF.gHORTexture[ i] = new Texture2D( 64, 64);
