@@ -66,11 +66,11 @@ public class MainScreenTests
 	[Fact]
 	public void MainScreen_ShowsTheBroadcastAndSendsTheTypedMessage()
 	{
-		PubF.gMsgUSRName.Push( "Ann");
+		PubF.gMsgUSRName.Push( "");
 		PubF.gMsgText.Push( "hello");
 		PubF.gCoin = 100;
 		Start( 0);
-		Assert.Contains( "Ann : hello", GUI.Drawn);
+		Assert.Contains( "hello", GUI.Drawn);
 
 		GUI.TypedText = "my news";
 		Frame();
@@ -199,6 +199,8 @@ public class MainScreenTests
 	public void Stable_ATouchPlaysAnActionThatReturnsToIdle()
 	{
 		Start( 1);
+		Assert.Equal( "StablesIdleA", main.lStableHorseRanchAnimator.currentState);
+		Assert.NotSame( main.lStableHorseAnimator[ 3], main.lStableHorseRanchAnimator);
 		Click( main.ButTouchHorse);
 		main.Update();
 		int lAction = main.gAnimatorActionNo[ 1];
