@@ -66,9 +66,6 @@ public partial class MainScrF : MonoBehaviour {
 	public bool[] lMDSelectItem, lMDSelectItemHA, lMDSelectItemHC, lMDSelectItemHD, lMDSelectItemHE, lMDSelectItemHF, lMDSelectItemHG, lMDSelectItemHH, lMDSelectItemHI, lMDSelectItemHJ, lMDSelectItemHK, lMDSelectItemHL;
 
 	public Texture2D TexBE_bet_bar_4_tick, TexCL_btn_clothes_select_highlight, Texclothes_color, Texequipment_leg_bg, Texequipment_rope_bg, Textrainer;
-	/// <summary>
-	/// The arrows DrawArrowTex puts beside a value that a change raises or lowers.
-	/// </summary>
 	public Texture2D[] TexMA_btn_calendar_pass, TexRR_tag_result_no, TexTR_btn_training;
 	public Texture2D[] Texequipment_body, Texequipment_head, Texequipment_foot, Texequipment_eye, Texequipment_wool, Texequipment_ear, Texequipment_noisewool, Texequipment_mouth_iron, Texequipment_tongue_belt, Texequipment_other;
 	/// <summary>
