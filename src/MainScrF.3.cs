@@ -555,13 +555,10 @@ public partial class MainScrF : MonoBehaviour {
 	/// item change (a slot was changed) or the colour change.
 	/// </summary>
 	public virtual void MouseUp_HorseItem( Vector2 lPos ) {
-		Rect[] lChoices = null;
-		int i = 0;
-		for ( i = 1; i < ButSelectItem.Length; i++ ) {
-			if ( ControlF.isMouseUp( ButSelectItem[i], lPos.x, lPos.y ) ) {
-				lSelectItem = i;
-				return;
-			}
+		int i = HitChoice( ButSelectItem, lPos );
+		if ( i > 0 ) {
+			lSelectItem = i;
+			return;
 		}
 		if ( ControlF.isMouseUp( ButNewItem_Confirm, lPos.x, lPos.y ) ) {
 			if ( gChangeItem > 0 ) PrepareItemUpgrade();
@@ -569,47 +566,42 @@ public partial class MainScrF : MonoBehaviour {
 			return;
 		}
 		if ( lSelectItem == 2 || lSelectItem == 3 || lSelectItem == 5 || lSelectItem == 12 ) {
-			for ( i = 1; i < ButShirtColour.Length; i++ ) {
-				if ( ControlF.isMouseUp( ButShirtColour[i], lPos.x, lPos.y ) ) {
-					if ( lSelectItem == 2 ) gSelectLineColour = ComHorseF.gShirtColour[i];
-					else if ( lSelectItem == 12 ) gSelectLegColour = ComHorseF.gShirtColour[i];
-					else gSelectFaceColour1 = ComHorseF.gShirtColour[i];
-					PrepareEyeTex();
-					return;
-				}
+			i = HitChoice( ButShirtColour, lPos );
+			if ( i > 0 ) {
+				if ( lSelectItem == 2 ) gSelectLineColour = ComHorseF.gShirtColour[i];
+				else if ( lSelectItem == 12 ) gSelectLegColour = ComHorseF.gShirtColour[i];
+				else gSelectFaceColour1 = ComHorseF.gShirtColour[i];
+				PrepareEyeTex();
+				return;
 			}
 		}
-		if ( lSelectItem == 1 ) lChoices = ButSelectItemHA;
-		else if ( lSelectItem == 3 ) lChoices = ButSelectItemHC;
-		else if ( lSelectItem == 4 ) lChoices = ButSelectItemHD;
-		else if ( lSelectItem == 5 ) lChoices = ButSelectItemHE;
-		else if ( lSelectItem == 6 ) lChoices = ButSelectItemHF;
-		else if ( lSelectItem == 7 ) lChoices = ButSelectItemHG;
-		else if ( lSelectItem == 8 ) lChoices = ButSelectItemHH;
-		else if ( lSelectItem == 9 ) lChoices = ButSelectItemHI;
-		else if ( lSelectItem == 10 ) lChoices = ButSelectItemHJ;
-		else if ( lSelectItem == 11 ) lChoices = ButSelectItemHK;
-		else if ( lSelectItem == 12 ) lChoices = ButSelectItemHL;
-		if ( lChoices != null ) {
-			for ( i = 0; i < lChoices.Length; i++ ) {
-				if ( ControlF.isMouseUp( lChoices[i], lPos.x, lPos.y ) ) {
-					if ( lSelectItem == 1 ) gSelectItemHA = i;
-					else if ( lSelectItem == 3 ) gSelectItemHC = i;
-					else if ( lSelectItem == 4 ) gSelectItemHD = i;
-					else if ( lSelectItem == 5 ) gSelectItemHE = i;
-					else if ( lSelectItem == 6 ) gSelectItemHF = i;
-					else if ( lSelectItem == 7 ) gSelectItemHG = i;
-					else if ( lSelectItem == 8 ) gSelectItemHH = i;
-					else if ( lSelectItem == 9 ) gSelectItemHI = i;
-					else if ( lSelectItem == 10 ) gSelectItemHJ = i;
-					else if ( lSelectItem == 11 ) gSelectItemHK = i;
-					else gSelectItemHL = i;
-					gChangeItem = lSelectItem;
-					return;
-				}
-			}
+		i = -1;
+		if ( lSelectItem == 1 && ( i = HitChoice( ButSelectItemHA, lPos ) ) >= 0 ) gSelectItemHA = i;
+		else if ( lSelectItem == 3 && ( i = HitChoice( ButSelectItemHC, lPos ) ) >= 0 ) gSelectItemHC = i;
+		else if ( lSelectItem == 4 && ( i = HitChoice( ButSelectItemHD, lPos ) ) >= 0 ) gSelectItemHD = i;
+		else if ( lSelectItem == 5 && ( i = HitChoice( ButSelectItemHE, lPos ) ) >= 0 ) gSelectItemHE = i;
+		else if ( lSelectItem == 6 && ( i = HitChoice( ButSelectItemHF, lPos ) ) >= 0 ) gSelectItemHF = i;
+		else if ( lSelectItem == 7 && ( i = HitChoice( ButSelectItemHG, lPos ) ) >= 0 ) gSelectItemHG = i;
+		else if ( lSelectItem == 8 && ( i = HitChoice( ButSelectItemHH, lPos ) ) >= 0 ) gSelectItemHH = i;
+		else if ( lSelectItem == 9 && ( i = HitChoice( ButSelectItemHI, lPos ) ) >= 0 ) gSelectItemHI = i;
+		else if ( lSelectItem == 10 && ( i = HitChoice( ButSelectItemHJ, lPos ) ) >= 0 ) gSelectItemHJ = i;
+		else if ( lSelectItem == 11 && ( i = HitChoice( ButSelectItemHK, lPos ) ) >= 0 ) gSelectItemHK = i;
+		else if ( lSelectItem == 12 && ( i = HitChoice( ButSelectItemHL, lPos ) ) >= 0 ) gSelectItemHL = i;
+		if ( i >= 0 ) {
+			gChangeItem = lSelectItem;
+			return;
 		}
 		gMainScreen = 1;
+	}
+
+	/// <summary>
+	/// The choice whose button a release hit, or -1.
+	/// </summary>
+	public virtual int HitChoice( Rect[] lChoices, Vector2 lPos ) {
+		for ( int i = 0; i < lChoices.Length; i++ ) {
+			if ( ControlF.isMouseUp( lChoices[i], lPos.x, lPos.y ) ) return i;
+		}
+		return -1;
 	}
 
 }
