@@ -26,6 +26,12 @@ public partial class MainScrF : MonoBehaviour {
 	public Texture2D[] Texevent_banner;
 	public Vector2 lEventScrollPos ;
 	public Rect lEventScrollArea, lEventScrollDispArea;
+	/// <summary>
+	/// The held pointer as last seen ((-1,-1) while up), and whether it has scrolled a list since
+	/// its press.
+	/// </summary>
+	public Vector2 lMovePos = new Vector2( -1, -1 );
+	public bool lDragged;
 
 	/// <summary>
 	/// Gates the world-race button in Draw_SelectRaceType.
@@ -468,6 +474,7 @@ public partial class MainScrF : MonoBehaviour {
 		if ( DailyGiftF.gShowDailyGift ) DailyGiftF.Draw_DailyGift( PubF.gTimeElapsed );
 		if ( MsgBoxF.gShowMsgBox ) MsgBoxF.Draw_MsgBox();
 		if ( lFree ) {
+			MouseMove();
 			MouseDown();
 			MouseUp();
 		}
@@ -495,6 +502,7 @@ public partial class MainScrF : MonoBehaviour {
 			lMDEvents3 = ControlF.isMouseDown( ButEvents3, lPos.x, lPos.y );
 		}
 		else if ( gMainScreen == 4 ) lMDWorldRace = ControlF.isMouseDown( ButWorldRace, lPos.x, lPos.y );
+		else if ( gMainScreen == 16 ) lMDRegisterWorldRaceConfirm = ControlF.isMouseDown( ButRegisterWorldRaceConfirm, lPos.x, lPos.y );
 		else if ( gMainScreen == 5 ) {
 			for ( int i = 1; i < ButSelectItem.Length; i++ ) lMDSelectItem[i] = ControlF.isMouseDown( ButSelectItem[i], lPos.x, lPos.y );
 			lMDNewItem_Confirm = ControlF.isMouseDown( ButNewItem_Confirm, lPos.x, lPos.y );
@@ -504,17 +512,61 @@ public partial class MainScrF : MonoBehaviour {
 	}
 
 	/// <summary>
+	/// A held pointer that moves over the gear list or the events list scrolls that list by the
+	/// move, kept within its content.
+	/// </summary>
+	public virtual void MouseMove() {
+		Vector2 lPos = ControlF.MouseMoveEvent();
+		if ( ControlF.gMouseMove ) {
+			ControlF.gMouseMove = false;
+			float lMove = ( lMovePos.y - lPos.y ) / PubF.ATop( 1 );
+			if ( lMovePos.x < 0 ) lMove = 0;
+			if ( gMainScreen == 5 && isOnScrollView( gHorseItemScrollDispArea, lPos ) ) {
+				gHorseItemScrollPos.y = ScrollWithin( gHorseItemScrollPos.y + lMove, gHorseItemScrollArea, gHorseItemScrollDispArea );
+				lDragged = true;
+			}
+			else if ( gMainScreen == 3 && isOnScrollView( lEventScrollDispArea, lPos ) ) {
+				lEventScrollPos.y = ScrollWithin( lEventScrollPos.y + lMove, lEventScrollArea, lEventScrollDispArea );
+				lDragged = true;
+			}
+		}
+		lMovePos = lPos;
+	}
+
+	public virtual bool isOnScrollView( Rect lDispArea, Vector2 lPos ) {
+		return PubF.ARect( lDispArea.x, lDispArea.y, lDispArea.width, lDispArea.height ).Contains( lPos );
+	}
+
+	/// <summary>
+	/// A scroll position held between the top and the last window of the content.
+	/// </summary>
+	public virtual float ScrollWithin( float lScroll, Rect lArea, Rect lDispArea ) {
+		if ( lScroll > lArea.height - lDispArea.height ) lScroll = lArea.height - lDispArea.height;
+		if ( lScroll < 0 ) lScroll = 0;
+		return lScroll;
+	}
+
+	/// <summary>
 	/// Acts on a release over one of the current screen's buttons. Screens 5, 6 and 7 have no
 	/// close of their own: a release that hits none of their buttons goes back to the main screen.
+	/// The release that ends a drag of a list is no click.
 	/// </summary>
 	public virtual void MouseUp() {
 		Vector2 lPos = ControlF.MouseUpEvent();
 		if ( lPos.x < 0 ) return;
+		if ( lDragged ) {
+			lDragged = false;
+			return;
+		}
 		if ( gMainScreen == 1 ) {
 			if ( ControlF.isMouseUp( ButNews, lPos.x, lPos.y ) ) gMainScreen = 2;
-			else if ( ControlF.isMouseUp( ButRun, lPos.x, lPos.y ) ) gMainScreen = 4;
+			else if ( ControlF.isMouseUp( ButRun, lPos.x, lPos.y ) ) {
+				// The world race is about the selected horse, so its button is live only with one.
+				lRegisterButtonOn = PubF.gHORID.length > 1;
+				gMainScreen = 4;
+			}
 			else if ( ControlF.isMouseUp( ButSendPublicMsg, lPos.x, lPos.y ) ) PrepareSendPublicMsg();
-			else if ( ControlF.isMouseUp( ButStable, lPos.x, lPos.y ) && PubF.gHORID.length > 1 ) gMainScreen = 5;
+			else if ( ControlF.isMouseUp( ButStable, lPos.x, lPos.y ) && PubF.gHORID.length > 1 ) Start_HorseItem();
 			else if ( ControlF.isMouseUp( ButTouchHorse, lPos.x, lPos.y ) ) gAnimatorTounch = true;
 		}
 		else if ( gMainScreen == 2 ) {
@@ -538,6 +590,7 @@ public partial class MainScrF : MonoBehaviour {
 		}
 		else if ( gMainScreen == 16 ) {
 			if ( ControlF.isMouseUp( ButRegisterWorldRaceClose, lPos.x, lPos.y ) ) gMainScreen = 1;
+			else if ( ControlF.isMouseUp( ButRegisterWorldRaceConfirm, lPos.x, lPos.y ) ) PrepareRegisterWorldRace();
 		}
 		else if ( gMainScreen == 5 ) MouseUp_HorseItem( lPos );
 		else if ( gMainScreen == 6 || gMainScreen == 7 ) {
@@ -550,9 +603,45 @@ public partial class MainScrF : MonoBehaviour {
 	}
 
 	/// <summary>
+	/// Opens the gear screen on the selected horse's own gear and colours, with no slot open and
+	/// nothing to pay.
+	/// </summary>
+	public virtual void Start_HorseItem() {
+		for ( int i = 1; i <= 12; i++ ) ResetItemChoice( i );
+		gSelectLineColour = (int)PubF.ObjVal( PubF.gHORLineColor[gSelectHorseNo] );
+		gSelectFaceColour1 = (int)PubF.ObjVal( PubF.gHORMarkColor1[gSelectHorseNo] );
+		gSelectFaceColour2 = (int)PubF.ObjVal( PubF.gHORMarkColor2[gSelectHorseNo] );
+		gSelectLegColour = (int)PubF.ObjVal( PubF.gHORHLColor[gSelectHorseNo] );
+		lSelectItem = 0;
+		PrepareEyeTex();
+		gMainScreen = 5;
+	}
+
+	/// <summary>
+	/// Puts the choice of slot lSlot back to what the selected horse wears; no slot is left to pay
+	/// for.
+	/// </summary>
+	public virtual void ResetItemChoice( int lSlot ) {
+		if ( lSlot == 1 ) gSelectItemHA = (int)PubF.ObjVal( PubF.gHORHA[gSelectHorseNo] );
+		else if ( lSlot == 2 ) gSelectItemHB = (int)PubF.ObjVal( PubF.gHORHB[gSelectHorseNo] );
+		else if ( lSlot == 3 ) gSelectItemHC = (int)PubF.ObjVal( PubF.gHORHC[gSelectHorseNo] );
+		else if ( lSlot == 4 ) gSelectItemHD = (int)PubF.ObjVal( PubF.gHORHD[gSelectHorseNo] );
+		else if ( lSlot == 5 ) gSelectItemHE = (int)PubF.ObjVal( PubF.gHORHE[gSelectHorseNo] );
+		else if ( lSlot == 6 ) gSelectItemHF = (int)PubF.ObjVal( PubF.gHORHF[gSelectHorseNo] );
+		else if ( lSlot == 7 ) gSelectItemHG = (int)PubF.ObjVal( PubF.gHORHG[gSelectHorseNo] );
+		else if ( lSlot == 8 ) gSelectItemHH = (int)PubF.ObjVal( PubF.gHORHH[gSelectHorseNo] );
+		else if ( lSlot == 9 ) gSelectItemHI = (int)PubF.ObjVal( PubF.gHORHI[gSelectHorseNo] );
+		else if ( lSlot == 10 ) gSelectItemHJ = (int)PubF.ObjVal( PubF.gHORHJ[gSelectHorseNo] );
+		else if ( lSlot == 11 ) gSelectItemHK = (int)PubF.ObjVal( PubF.gHORHK[gSelectHorseNo] );
+		else if ( lSlot == 12 ) gSelectItemHL = (int)PubF.ObjVal( PubF.gHORHL[gSelectHorseNo] );
+		gChangeItem = 0;
+	}
+
+	/// <summary>
 	/// Gear screen: a slot row opens that slot, a choice of the open slot is taken and marks the
 	/// slot as the one to change, a swatch sets the colour of the open slot, and confirm sends the
-	/// item change (a slot was changed) or the colour change.
+	/// item change (a slot was changed) or the colour change. Only one slot is priced, so a choice
+	/// in another slot or a swatch first puts the pending slot back to the horse's own choice.
 	/// </summary>
 	public virtual void MouseUp_HorseItem( Vector2 lPos ) {
 		int i = HitChoice( ButSelectItem, lPos );
@@ -568,6 +657,7 @@ public partial class MainScrF : MonoBehaviour {
 		if ( lSelectItem == 2 || lSelectItem == 3 || lSelectItem == 5 || lSelectItem == 12 ) {
 			i = HitChoice( ButShirtColour, lPos );
 			if ( i > 0 ) {
+				ResetItemChoice( gChangeItem );
 				if ( lSelectItem == 2 ) gSelectLineColour = ComHorseF.gShirtColour[i];
 				else if ( lSelectItem == 12 ) gSelectLegColour = ComHorseF.gShirtColour[i];
 				else gSelectFaceColour1 = ComHorseF.gShirtColour[i];
@@ -588,6 +678,7 @@ public partial class MainScrF : MonoBehaviour {
 		else if ( lSelectItem == 11 && ( i = HitChoice( ButSelectItemHK, lPos ) ) >= 0 ) gSelectItemHK = i;
 		else if ( lSelectItem == 12 && ( i = HitChoice( ButSelectItemHL, lPos ) ) >= 0 ) gSelectItemHL = i;
 		if ( i >= 0 ) {
+			if ( gChangeItem != lSelectItem ) ResetItemChoice( gChangeItem );
 			gChangeItem = lSelectItem;
 			return;
 		}

@@ -431,6 +431,25 @@ public partial class MainScrF : MonoBehaviour
 			NetProcessF.gConnectType = "U12";
 		}
 	}
+	/// <summary>
+	/// The entry fee and action points of the world race (entry 1) are checked before W02 registers
+	/// the selected horse.
+	/// </summary>
+	public virtual void PrepareRegisterWorldRace ()
+	{
+		bool mReturn = true;
+		if (PubF.gCredits < PubF.ObjVal (RaceF.gRAW_RegisterCredits [1])) {
+			MsgBoxF.Start_MsgBox (TxtF.getMsg ("User_NoCredits", PubF.CStr (PubF.gCredits)), 1);
+			mReturn = false;
+		} else if (PubF.getCurActionPoint () < PubF.ObjVal (RaceF.gRAW_ActionPoint [1])) {
+			mReturn = false;
+			RecoverAPF.Start_RecoverAP ();
+		}
+		if (mReturn == true) {
+			NetProcessF.gNetProcessStart = true;
+			NetProcessF.gConnectType = "W02";
+		}
+	}
 	public virtual void PrepareWorldRace ()
 	{
 		bool mReturn = true;

@@ -122,6 +122,7 @@ public partial class NetProcessF : MonoBehaviour
 		else if (gConnectType == "I01") ItemChange();
 		else if (gConnectType == "I02") ColorChange();
 		else if (gConnectType == "W01") WorldRace();
+		else if (gConnectType == "W02") RegisterWorldRace();
 		else gNetProcessStart = false;
 	}
 
@@ -142,6 +143,7 @@ public partial class NetProcessF : MonoBehaviour
 		else if (gConnectType == "I01") Result_ItemChange(lData);
 		else if (gConnectType == "I02") Result_ColorChange(lData);
 		else if (gConnectType == "W01") Result_WorldRace(lData);
+		else if (gConnectType == "W02") Result_RegisterWorldRace(lData);
 	}
 
 	/// <summary>
@@ -269,6 +271,8 @@ public partial class NetProcessF : MonoBehaviour
 			PubF.gHORHJ[MainScrF.gSelectHorseNo] = MainScrF.gSelectItemHJ;
 			PubF.gHORHK[MainScrF.gSelectHorseNo] = MainScrF.gSelectItemHK;
 			PubF.gHORHL[MainScrF.gSelectHorseNo] = MainScrF.gSelectItemHL;
+			// The change is made: nothing is left to pay for.
+			MainScrF.gChangeItem = 0;
 		}
 	}
 
@@ -433,6 +437,78 @@ public partial class NetProcessF : MonoBehaviour
 			// The race now belongs to this horse; choosing it again opens screen 16 without W01.
 			MainScrF.gOldWorldRace_SelectHorseNo = MainScrF.gSelectHorseNo;
 			MainScrF.gMainScreen = 16;
+		}
+	}
+
+	/// <summary>
+	/// W02: registers the selected horse for the world race that W01 gave.
+	/// </summary>
+	public static void RegisterWorldRace()
+	{
+		string lData = string.Empty;
+
+		lData = "W02" + PubF.gSep;
+		lData = lData + PubF.gVersion + PubF.gSep;
+		lData = lData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lData = lData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lData = lData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lData = lData + PubF.gPWD + PubF.gSep;
+		lData = RuntimeServices.op_Addition(lData, PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
+		lData = lData + PubF.gLoginCode + PubF.gSep;
+		lData = lData + PubF.CStr(NetProcessF.gTranNo) + PubF.gSep;
+		lData = lData + NetProcessF.gConnectCheckKey + PubF.gSep;
+		lData = lData + NetProcessF.gConnectTime + PubF.gSep;
+
+		lData = "W02" + PubF.gSep + PubF.EncodeStr(lData) + PubF.gInd;
+		NetF.NetConnect(NetProcessF.gServerIP, NetProcessF.gServerCurPort, lData, 30);
+	}
+
+	public static void Result_RegisterWorldRace(string lData)
+	{
+		string lMsgType = string.Empty;
+		int lCurLoc = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		lMsgType = PubF.gGDArr[0];
+
+		// Code 1: entries are closed, code 2: too few credits; the reply gives the current total.
+		if (lMsgType == "E") {
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			lCurLoc = 0;
+			double lI;
+			lI = (double) (PubF.ArrayNum(PubF.gArr, lCurLoc));
+
+			++lCurLoc;
+			if (lI == 1) {
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Race_WorldRaceClosed"), 1);
+			}
+			else if (lI == 2) {
+				PubF.gCredits = (long) (PubF.ArrayNum(PubF.gArr, lCurLoc));
+				++lCurLoc;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits)), 1);
+			}
+		}
+		else if (lMsgType != string.Empty) {
+			if (lMsgType == "C" && gTranRetry < 2) {
+				++gTranRetry;
+				gTranReset = false;
+				gConnectType = "W02";
+				gNetProcessStartAgain = true;
+			}
+			else {
+				NetProcessF.CheckStandardError(lMsgType, lData);
+			}
+		}
+		else if (lMsgType == string.Empty) {
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			lCurLoc = 0;
+			// The credits and action points left after the entry.
+			PubF.gCredits = (long) (PubF.ArrayNum(PubF.gArr, lCurLoc));
+			++lCurLoc;
+			PubF.gActionCount = (long) (PubF.ArrayNum(PubF.gArr, lCurLoc));
+			++lCurLoc;
+			MsgBoxF.Start_MsgBox(TxtF.getMsg("Race_WorldRaceRegistered"), 1);
+			MainScrF.gMainScreen = 1;
 		}
 	}
 

@@ -86,6 +86,7 @@ public class TxtF: MonoBehaviour
 		{ "Pub_TimeLeft", "Ends in {0}" },
 		{ "Pub_TimeLeftDays", "Ends in {0} days {1}" },
 		{ "Race_WorldRaceClosed", "Entries for the world race are closed." },
+		{ "Race_WorldRaceRegistered", "Your horse is entered for the world race." },
 		{ "RecoverAP_NotEnough", "Not enough action points. Use {0} or wait for them to recover." },
 		{ "Shop_NoPackageSell", "No package is on sale now." },
 		{ "Shop_PackageSellExpired", "This package offer has ended." },

@@ -21,8 +21,6 @@ public class MainScreenTests
 		MainScrF.gMainScreen = 1;
 		MainScrF.gChangeItem = 0;
 		MainScrF.gConfirmNewUser = false;
-		foreach( var f in typeof( MainScrF).GetFields())
-			if( f.IsStatic && f.FieldType == typeof( int) && f.Name.StartsWith( "gSelect") && ( f.Name.Contains( "ItemH") || f.Name.Contains( "Colour"))) f.SetValue( null, 1);
 		PubF.gNewUser = 0;
 		PubF.gMsgText = new Array();
 		PubF.gMsgUSRName = new Array();
@@ -50,6 +48,36 @@ public class MainScreenTests
 	}
 
 	void Click( Rect r) { ScreenTests.Click( r, Frame); }
+
+	// A press at (x, y), the held pointer moved to (x, y2), the release there.
+	void Drag( float x, float y, float y2)
+	{
+		ScreenTests.Pointer( x, y, true, true, false);
+		Frame();
+		ScreenTests.Pointer( x, y2, false, true, false);
+		Frame();
+		ScreenTests.Pointer( x, y2, false, false, true);
+		Frame();
+		ScreenTests.Pointer( x, y2, false, false, false);
+		Frame();
+	}
+
+	// Horse 1 wears saddle cloth 1, shoes 5, bit 3 and no blinkers, line colour 2, face colours 5
+	// and 6, leg colour 7; then the stable button opens the gear screen.
+	void StartGear()
+	{
+		Start( 1);
+		PubF.gHORHA[ 1] = 1;
+		PubF.gHORHD[ 1] = 5;
+		PubF.gHORHK[ 1] = 3;
+		PubF.gHORLineColor[ 1] = 2;
+		PubF.gHORMarkColor1[ 1] = 5;
+		PubF.gHORMarkColor2[ 1] = 6;
+		PubF.gHORHLColor[ 1] = 7;
+		PubF.gCredits = 100;
+		PubF.gCoin = 100;
+		Click( main.ButStable);
+	}
 
 	[Theory]
 	[InlineData( 6, 7, "NewUser_StableIntro1")]
@@ -117,8 +145,6 @@ public class MainScreenTests
 		Start( 1);
 		Click( main.ButRun);
 		Assert.Equal( 4, MainScrF.gMainScreen);
-		main.lRegisterButtonOn = true;
-		Frame();
 		MainScrF.gOldWorldRace_SelectHorseNo = 0;
 		Click( main.ButWorldRace);
 		Assert.Equal( "W01", NetProcessF.gConnectType);
@@ -133,11 +159,121 @@ public class MainScreenTests
 	}
 
 	[Fact]
+	public void WorldRace_DarkWithNoHorseAndRegistersTheHorseOnceTheFeeIsThere()
+	{
+		Start( 0);
+		Click( main.ButRun);
+		Assert.False( main.lRegisterButtonOn);
+		Assert.Equal( new Rect(), main.ButWorldRace);
+		Click( main.ButSelectRaceType);
+
+		using( var server = new NetTests.LineServer( "|0|8|1|1|Meadow Park|2400|55|300|20|5000|2000|World Cup", "|200|40"))
+		{
+			NetProcessF.gServerCurPort = server.Port;
+			Start( 1);
+			PubF.gHORID[ 1] = 9001;
+			PubF.gCredits = 100;
+			PubF.gActionCount = PubF.gMaxActionPoint = 60;
+			MainScrF.gOldWorldRace_SelectHorseNo = 0;
+			Click( main.ButRun);
+			Click( main.ButWorldRace);
+			main.Update();
+			Frame();
+			Assert.Equal( 16, MainScrF.gMainScreen);
+
+			Click( main.ButRegisterWorldRaceConfirm);
+			Assert.True( MsgBoxF.gShowMsgBox);
+			Assert.False( NetProcessF.gNetProcessStart);
+			Click( MsgBoxF.ButMsgBoxOK);
+
+			PubF.gCredits = 500;
+			Click( main.ButRegisterWorldRaceConfirm);
+			main.Update();
+			Assert.Equal( "W02", server.Codes[ 1]);
+			Assert.Equal( "9001", server.Bodies[ 1][ 6]);
+			Assert.Equal( 200L, PubF.gCredits);
+			Assert.Equal( 40L, PubF.gActionCount);
+			Assert.Equal( TxtF.getMsg( "Race_WorldRaceRegistered"), MsgBoxF.gMsgBoxText);
+			Assert.Equal( 1, MainScrF.gMainScreen);
+		}
+	}
+
+	[Fact]
+	public void Gear_OpensOnTheHorsesOwnGearWithNothingToPayOrShow()
+	{
+		StartGear();
+		Assert.Equal( 5, MainScrF.gMainScreen);
+		Assert.Equal( new[] { 1, 5, 0, 3 }, new[] { MainScrF.gSelectItemHA, MainScrF.gSelectItemHD, MainScrF.gSelectItemHE, MainScrF.gSelectItemHK });
+		Assert.Equal( new[] { 2, 5, 6, 7 }, new[] { MainScrF.gSelectLineColour, MainScrF.gSelectFaceColour1, MainScrF.gSelectFaceColour2, MainScrF.gSelectLegColour });
+		Assert.Equal( 0, main.lSelectItem);
+		Assert.Equal( 0, main.lChangeItemCredits + main.lChangeItemCoin);
+		Assert.DoesNotContain( TxtF.Horse_Dirt, GUI.Drawn);
+
+		// A choice left pending when the screen closes is gone when it opens again.
+		Click( main.ButSelectItem[ 4]);
+		Click( main.ButSelectItemHD[ 2]);
+		Click( new Rect( 1000, 650, 10, 10));
+		Assert.Equal( 1, MainScrF.gMainScreen);
+		Click( main.ButStable);
+		Assert.Equal( 5, MainScrF.gSelectItemHD);
+		Assert.Equal( 0, MainScrF.gChangeItem);
+	}
+
+	[Fact]
+	public void Gear_AChoiceInAnotherSlotOrASwatchPutsThePendingSlotBack()
+	{
+		StartGear();
+		Click( main.ButSelectItem[ 1]);
+		Click( main.ButSelectItemHA[ 2]);
+		Click( main.ButSelectItem[ 4]);
+		Click( main.ButSelectItemHD[ 2]);
+		Assert.Equal( 1, MainScrF.gSelectItemHA);
+		Assert.Equal( 4, MainScrF.gChangeItem);
+		Assert.Equal( 50, main.lChangeItemCredits);
+
+		Click( main.ButSelectItem[ 2]);
+		Click( main.ButShirtColour[ 3]);
+		Assert.Equal( 5, MainScrF.gSelectItemHD);
+		Assert.Equal( 0, MainScrF.gChangeItem);
+		Assert.Equal( ComHorseF.gShirtColour[ 3], MainScrF.gSelectLineColour);
+		Click( main.ButNewItem_Confirm);
+		Assert.Equal( "I02", NetProcessF.gConnectType);
+	}
+
+	[Fact]
+	public void Lists_AHeldPointerScrollsTheGearAndEventsListsWithinTheirContent()
+	{
+		StartGear();
+		Rect r = MainScrF.gHorseItemScrollDispArea;
+		Drag( r.x + 150, r.yMax - 10, r.yMax - 410);
+		Assert.Equal( 400, MainScrF.gHorseItemScrollPos.y);
+		Assert.Equal( 5, MainScrF.gMainScreen);   // the release that ends a drag is no click
+		Drag( r.x + 150, r.yMax - 10, r.yMax - 410);
+		Assert.Equal( 12 * 80 - 500, MainScrF.gHorseItemScrollPos.y);
+		Click( main.ButSelectItem[ 9]);
+		Assert.Equal( 9, main.lSelectItem);
+		Drag( r.x + 150, r.y + 10, r.y + 490);
+		Drag( r.x + 150, r.y + 10, r.y + 490);
+		Assert.Equal( 0, MainScrF.gHorseItemScrollPos.y);
+
+		// Three running events: 90 + 3 banners of 120 in a window of 310.
+		PubF.gBuyHorseEvents = PubF.gEVE_DoubleItem = 1;
+		PubF.gBuyHorseEvents_EndDate = PubF.gEVE_DoubleItem_EndDate = "2030-01-01 00:00:00";
+		PubF.gFriendBonus = 0;
+		Click( new Rect( 1000, 650, 10, 10));
+		Click( main.ButNews);
+		Click( main.ButNews_Events);
+		r = main.lEventScrollDispArea;
+		Drag( r.x + 300, r.yMax - 10, r.y + 10);
+		Assert.Equal( 90 + 3 * 120 - 310, main.lEventScrollPos.y);
+		Assert.Equal( 3, MainScrF.gMainScreen);
+		PubF.gBuyHorseEvents = PubF.gEVE_DoubleItem = 0;
+	}
+
+	[Fact]
 	public void Gear_AChoiceIsPricedAndConfirmedAsAnItemChange()
 	{
-		Start( 1);
-		Click( main.ButStable);
-		Assert.Equal( 5, MainScrF.gMainScreen);
+		StartGear();
 		Click( main.ButSelectItem[ 1]);
 		Assert.Equal( 1, main.lSelectItem);
 		Click( main.ButSelectItemHA[ 2]);
@@ -155,27 +291,6 @@ public class MainScreenTests
 		Click( main.ButNewItem_Confirm);
 		Assert.Equal( "I01", NetProcessF.gConnectType);
 		Assert.True( NetProcessF.gNetProcessStart);
-	}
-
-	[Fact]
-	public void Gear_ASwatchSetsTheOpenSlotsColourAndConfirmChangesColours()
-	{
-		Start( 1);
-		MainScrF.gMainScreen = 5;
-		PubF.gCredits = 100;
-		Frame();
-		Click( main.ButSelectItem[ 2]);
-		Click( main.ButShirtColour[ 3]);
-		Assert.Equal( ComHorseF.gShirtColour[ 3], MainScrF.gSelectLineColour);
-		Assert.Equal( 20, main.lChangeItemCredits);
-
-		Click( main.ButNewItem_Confirm);
-		Assert.Equal( "I02", NetProcessF.gConnectType);
-
-		// A release on none of the screen's buttons goes back to the main screen.
-		NetProcessF.gNetProcessStart = false;
-		Click( new Rect( 1000, 650, 10, 10));
-		Assert.Equal( 1, MainScrF.gMainScreen);
 	}
 
 	[Theory]

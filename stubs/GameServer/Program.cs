@@ -9,7 +9,7 @@
 //
 // Reply file: one reply per line,  CODE TYPE|field|field...
 //   CODE   the request code as the game sends it in clear in front of the request:
-//          U11 U12 P01 P02C P03C P04B P05 P06 F01 I01 I02 W01.
+//          U11 U12 P01 P02C P03C P04B P05 P06 F01 I01 I02 W01 W02.
 //   TYPE   the text before the first '|': empty for success, E (error, a code field follows),
 //          C (try again) or any other code. A line with no '|' is a TYPE with no fields.
 //   fields in the order the game reads them. TYPE and each field are sent followed by char 31,
