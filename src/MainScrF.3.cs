@@ -512,8 +512,8 @@ public partial class MainScrF : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A held pointer that moves over the gear list or the events list scrolls that list by the
-	/// move, kept within its content.
+	/// A held pointer that moves over the gear list, the open slot's colour grid or the events list
+	/// scrolls that list by the move, kept within its content.
 	/// </summary>
 	public virtual void MouseMove() {
 		Vector2 lPos = ControlF.MouseMoveEvent();
@@ -523,6 +523,10 @@ public partial class MainScrF : MonoBehaviour {
 			if ( lMovePos.x < 0 ) lMove = 0;
 			if ( gMainScreen == 5 && isOnScrollView( gHorseItemScrollDispArea, lPos ) ) {
 				gHorseItemScrollPos.y = ScrollWithin( gHorseItemScrollPos.y + lMove, gHorseItemScrollArea, gHorseItemScrollDispArea );
+				lDragged = true;
+			}
+			else if ( gMainScreen == 5 && ( lSelectItem == 2 || lSelectItem == 3 || lSelectItem == 5 || lSelectItem == 12 ) && isOnScrollView( lShirtScrollDispArea, lPos ) ) {
+				lShirtScrollPos.y = ScrollWithin( lShirtScrollPos.y + lMove, lShirtScrollArea, lShirtScrollDispArea );
 				lDragged = true;
 			}
 			else if ( gMainScreen == 3 && isOnScrollView( lEventScrollDispArea, lPos ) ) {
@@ -644,7 +648,9 @@ public partial class MainScrF : MonoBehaviour {
 	/// in another slot or a swatch first puts the pending slot back to the horse's own choice.
 	/// </summary>
 	public virtual void MouseUp_HorseItem( Vector2 lPos ) {
-		int i = HitChoice( ButSelectItem, lPos );
+		// The gear list and the colour grid take a release only inside their windows: the rows
+		// and swatches scrolled out of sight keep hit areas there.
+		int i = isOnScrollView( gHorseItemScrollDispArea, lPos ) ? HitChoice( ButSelectItem, lPos ) : -1;
 		if ( i > 0 ) {
 			lSelectItem = i;
 			return;
@@ -654,7 +660,7 @@ public partial class MainScrF : MonoBehaviour {
 			else PrepareChangeColor();
 			return;
 		}
-		if ( lSelectItem == 2 || lSelectItem == 3 || lSelectItem == 5 || lSelectItem == 12 ) {
+		if ( ( lSelectItem == 2 || lSelectItem == 3 || lSelectItem == 5 || lSelectItem == 12 ) && isOnScrollView( lShirtScrollDispArea, lPos ) ) {
 			i = HitChoice( ButShirtColour, lPos );
 			if ( i > 0 ) {
 				ResetItemChoice( gChangeItem );

@@ -70,9 +70,11 @@ public partial class MainScrF : MonoBehaviour {
 	public Texture2D[] Texequipment_body, Texequipment_head, Texequipment_foot, Texequipment_eye, Texequipment_wool, Texequipment_ear, Texequipment_noisewool, Texequipment_mouth_iron, Texequipment_tongue_belt, Texequipment_other;
 	/// <summary>
 	/// Built, not loaded: the gear layers in the chosen colours (PrepareEyeTex) and the rider's
-	/// shirt (Init_TrainingObject).
+	/// shirt (Init_TrainingObject), which is built once, like TexTrainHorse, and kept for later
+	/// visits.
 	/// </summary>
-	public Texture2D TexTempRope, TexUserShirt;
+	public Texture2D TexTempRope;
+	public static Texture2D TexUserShirt;
 	public Texture2D[] TexTempLeg, TexTempHead1, TexTempHead2, TexTempFace1, TexTempFace2, TexTempEye;
 
 	public GameObject lLightObject, ObjHorseHPmodel, ObjHorseHPmodel2, ObjHorseHPmodel3, ObjHorseHPmodelRanch;

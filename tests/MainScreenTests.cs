@@ -244,6 +244,9 @@ public class MainScreenTests
 	public void Lists_AHeldPointerScrollsTheGearAndEventsListsWithinTheirContent()
 	{
 		StartGear();
+		Click( main.ButSelectItem[ 9]);   // below the list's window: no row, the screen closes
+		Assert.Equal( 1, MainScrF.gMainScreen);
+		Click( main.ButStable);
 		Rect r = MainScrF.gHorseItemScrollDispArea;
 		Drag( r.x + 150, r.yMax - 10, r.yMax - 410);
 		Assert.Equal( 400, MainScrF.gHorseItemScrollPos.y);
@@ -255,6 +258,19 @@ public class MainScreenTests
 		Drag( r.x + 150, r.y + 10, r.y + 490);
 		Drag( r.x + 150, r.y + 10, r.y + 490);
 		Assert.Equal( 0, MainScrF.gHorseItemScrollPos.y);
+
+		// The blinkers' colour grid shows two rows: swatch 12 is out of sight until dragged up.
+		Click( main.ButSelectItem[ 5]);
+		Click( main.ButShirtColour[ 12]);
+		Assert.Equal( 1, MainScrF.gMainScreen);
+		Assert.Equal( 5, MainScrF.gSelectFaceColour1);
+		Click( main.ButStable);
+		Click( main.ButSelectItem[ 5]);
+		r = main.lShirtScrollDispArea;
+		Drag( r.x + 150, r.yMax - 10, r.y + 10);
+		Click( main.ButShirtColour[ 12]);
+		Assert.Equal( ComHorseF.gShirtColour[ 12], MainScrF.gSelectFaceColour1);
+		Assert.Equal( 5, MainScrF.gMainScreen);
 
 		// Three running events: 90 + 3 banners of 120 in a window of 310.
 		PubF.gBuyHorseEvents = PubF.gEVE_DoubleItem = 1;
@@ -346,5 +362,9 @@ public class MainScreenTests
 		Assert.True( main.ObjStableCamera.activeSelf);
 		Assert.False( main.ObjRaceCamera.activeSelf);
 		Time.deltaTime = 0.02f;
+
+		// Back on the main screen later, the rider still wears the player's shirt.
+		new MainScrF().Start();
+		Assert.NotNull( GameObject.Find( "Ridder_Model0").GetComponent<Renderer>().material.mainTexture);
 	}
 }
