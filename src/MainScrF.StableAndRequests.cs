@@ -10,7 +10,6 @@ public partial class MainScrF : MonoBehaviour
 	/// </summary>
 	public virtual void RandomHorseAnimation ()
 	{
-		bool lReturn = true;
 		// A list of one entry or none leaves every slot untouched.
 		if (PubF.gHORID.length > 1) {
 			for (int i = 1; i <= 3; i ++) {
@@ -39,7 +38,7 @@ public partial class MainScrF : MonoBehaviour
 								// which moves the horse off it and back toward StablesIdleA. Once
 								// StablesIdleA is reached, the else branch below releases the
 								// slot.
-								if (PubF.CheckAnimationisPlay (lStableHorseAnimator [i], "StablesLittleTired") == lReturn) {
+								if (PubF.CheckAnimationisPlay (lStableHorseAnimator [i], "StablesLittleTired")) {
 									lStableHorseAnimator [i].SetInteger ("StableHorse", 111);
 								}
 							} else {
@@ -49,7 +48,7 @@ public partial class MainScrF : MonoBehaviour
 							// A queued action is waiting, so the return to idle is slowed to 0.3
 							// until StablesIdleA plays. Only then is the queued action promoted.
 							lStableHorseAnimator [i].speed = 0.3f;
-							if (PubF.CheckAnimationisPlay (lStableHorseAnimator [i], "StablesLittleTired") == lReturn) {
+							if (PubF.CheckAnimationisPlay (lStableHorseAnimator [i], "StablesLittleTired")) {
 								lStableHorseAnimator [i].SetInteger ("StableHorse", 111);
 							}
 						} else {
@@ -62,7 +61,7 @@ public partial class MainScrF : MonoBehaviour
 							// is consumed so it runs once.
 							gAnimatorActionNo [i] = gAnimatorNextActionNo [i];
 							gAnimatorNextActionNo [i] = 0;
-						} else if (gAnimatorTounch == lReturn && i == 1) {
+						} else if (gAnimatorTounch && i == 1) {
 							gAnimatorTounch = false;
 							gAnimatorActionNo [i] = (int)(PubF.Int (PubF.Rnd () * 3) + 3);
 							Debug.Log ("Touch Move");
@@ -79,12 +78,12 @@ public partial class MainScrF : MonoBehaviour
 						// The clip name is built from the action number, for example action 4
 						// waits for "StablesIdle4". The parameter goes back to 0 so the controller
 						// returns to idle after one play.
-						if (PubF.CheckAnimationisPlay (lStableHorseAnimator [i], "StablesIdle" + gAnimatorActionNo [i]) == lReturn) {
+						if (PubF.CheckAnimationisPlay (lStableHorseAnimator [i], "StablesIdle" + gAnimatorActionNo [i])) {
 							lStableHorseAnimator [i].SetInteger ("StableHorse", 0);
 							gAnimatorPlay [i] = 2;
 						}
 					} else if (gAnimatorPlay [i] == 2) {
-						if (PubF.CheckAnimationisPlay (lStableHorseAnimator [i], "StablesIdleA") == lReturn) {
+						if (PubF.CheckAnimationisPlay (lStableHorseAnimator [i], "StablesIdleA")) {
 							// Action 9 is the one that ends a training sequence, so
 							// lTrainingProcess is cleared only after its clip has fully returned
 							// to idle.
@@ -134,9 +133,9 @@ public partial class MainScrF : MonoBehaviour
 					lRunHorseAnimator [0].CrossFade ("RaceHSAddSp03", 0, 0);
 					lRunJockeyAnimator [0].CrossFade ("RidAddSp03LFGA", 0, 0);
 				}
-				float lWork = 1.1f + PubF.Int (PubF.Rnd () * 5) / 100;
-				lRunHorseAnimator [0].speed = lWork;
-				lRunJockeyAnimator [0].speed = lWork;
+				float lSpeed = 1.1f + PubF.Int (PubF.Rnd () * 5) / 100;
+				lRunHorseAnimator [0].speed = lSpeed;
+				lRunJockeyAnimator [0].speed = lSpeed;
 			} else {
 				// Double training animates two run horses, index 0 and 1.
 				for (int i = 0; i <= 1; i ++) {
@@ -155,9 +154,9 @@ public partial class MainScrF : MonoBehaviour
 						lRunHorseAnimator [i].CrossFade ("RaceHSAddSp03", 0, 0);
 						lRunJockeyAnimator [i].CrossFade ("RidAddSp03LFGA", 0, 0);
 					}
-					float lWork = 1.1f + PubF.Int (PubF.Rnd () * 15) / 100;
-					lRunHorseAnimator [i].speed = lWork;
-					lRunJockeyAnimator [i].speed = lWork;
+					float lSpeed = 1.1f + PubF.Int (PubF.Rnd () * 15) / 100;
+					lRunHorseAnimator [i].speed = lSpeed;
+					lRunJockeyAnimator [i].speed = lSpeed;
 				}
 			}
 		}
@@ -181,9 +180,9 @@ public partial class MainScrF : MonoBehaviour
 					lRunHorseAnimator [0].CrossFade ("RaceHSAddSp03", 0, 0);
 					lRunJockeyAnimator [0].CrossFade ("RidAddSp03LFGA", 0, 0);
 				}
-				float lWork = 1.1f + PubF.Int (PubF.Rnd () * 5) / 100;
-				lRunHorseAnimator [0].speed = lWork;
-				lRunJockeyAnimator [0].speed = lWork;
+				float lSpeed = 1.1f + PubF.Int (PubF.Rnd () * 5) / 100;
+				lRunHorseAnimator [0].speed = lSpeed;
+				lRunJockeyAnimator [0].speed = lSpeed;
 			} else {
 				for (int i = 0; i <= 1; i ++) {
 					lRunHorse [i].transform.rotation = Quaternion.identity;
@@ -201,9 +200,9 @@ public partial class MainScrF : MonoBehaviour
 						lRunHorseAnimator [i].CrossFade ("RaceHSAddSp03", 0, 0);
 						lRunJockeyAnimator [i].CrossFade ("RidAddSp03LFGA", 0, 0);
 					}
-					float lWork = 1.1f + PubF.Int (PubF.Rnd () * 15) / 100;
-					lRunHorseAnimator [i].speed = lWork;
-					lRunJockeyAnimator [i].speed = lWork;
+					float lSpeed = 1.1f + PubF.Int (PubF.Rnd () * 15) / 100;
+					lRunHorseAnimator [i].speed = lSpeed;
+					lRunJockeyAnimator [i].speed = lSpeed;
 				}
 			}
 		}
@@ -225,9 +224,9 @@ public partial class MainScrF : MonoBehaviour
 				lRunJockey [i].transform.eulerAngles = lJockeyAngles;
 				lRunHorseAnimator [i].CrossFade ("RaceHSAddSp03", 0, 0);
 				lRunJockeyAnimator [i].CrossFade ("RidAddSp03", 0, 0);
-				float lWork = 1.1f + PubF.Int (PubF.Rnd () * 5) / 100;
-				lRunHorseAnimator [i].speed = lWork;
-				lRunJockeyAnimator [i].speed = lWork;
+				float lSpeed = 1.1f + PubF.Int (PubF.Rnd () * 5) / 100;
+				lRunHorseAnimator [i].speed = lSpeed;
+				lRunJockeyAnimator [i].speed = lSpeed;
 			}
 		}
 		if (gTrainingNew_Train == 4) {
@@ -270,21 +269,21 @@ public partial class MainScrF : MonoBehaviour
 				// Material slot 1 takes the hair texture chosen by gHORHair.
 				TexTrainHorse [0] = PubF.Prepare_HorseTexture (0, 0, 0, 0, 0, 0, true, 0, 1, RuntimeServices.UnboxInt32 (PubF.gHORMarkColor1 [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORMarkColor2 [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORPattern [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORPatternColor [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORLineColor [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHA [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHD [lHORNo]), true, (Texture2D) PubF.gHORTexture [lHORNo], RuntimeServices.UnboxInt32 (PubF.gHORHE [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHF [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHG [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHH [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHI [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHJ [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHK [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHL [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHLColor [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHC [lHORNo]));
 				ObjClimbUpHill_HorseRenderer.GetComponent<Renderer> ().material.mainTexture = TexTrainHorse [0];
-				ObjClimbUpHill_HorseRenderer.GetComponent<Renderer> ().materials [1].SetTexture ("_MainTex", (Texture) PubF.TexIR_HorseHair [RuntimeServices.UnboxInt32 (PubF.gHORHair [lHORNo])]);
+				ObjClimbUpHill_HorseRenderer.GetComponent<Renderer> ().materials [1].SetTexture ("_MainTex", PubF.TexIR_HorseHair [RuntimeServices.UnboxInt32 (PubF.gHORHair [lHORNo])]);
 			} else if (gTrainingNew_Train == 5) {
 				TexTrainHorse [0] = PubF.Prepare_HorseTexture (0, 0, 0, 0, 0, 0, true, 0, 1, RuntimeServices.UnboxInt32 (PubF.gHORMarkColor1 [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORMarkColor2 [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORPattern [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORPatternColor [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORLineColor [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHA [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHD [lHORNo]), true, (Texture2D) PubF.gHORTexture [lHORNo], RuntimeServices.UnboxInt32 (PubF.gHORHE [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHF [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHG [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHH [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHI [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHJ [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHK [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHL [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHLColor [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHC [lHORNo]));
 				ObjWalkHorseRenderer.GetComponent<Renderer> ().material.mainTexture = TexTrainHorse [0];
-				ObjWalkHorseRenderer.GetComponent<Renderer> ().materials [1].SetTexture ("_MainTex", (Texture) PubF.TexIR_HorseHair [RuntimeServices.UnboxInt32 (PubF.gHORHair [lHORNo])]);
+				ObjWalkHorseRenderer.GetComponent<Renderer> ().materials [1].SetTexture ("_MainTex", PubF.TexIR_HorseHair [RuntimeServices.UnboxInt32 (PubF.gHORHair [lHORNo])]);
 			} else if (gTrainingNew_Train == 6) {
 				// Swimming uses the stored horse texture directly, without composing markings.
 				ObjSwimHorseRenderer.GetComponent<Renderer> ().material.mainTexture = (Texture) PubF.gHORTexture [lHORNo];
-				ObjSwimHorseRenderer.GetComponent<Renderer> ().materials [1].SetTexture ("_MainTex", (Texture) PubF.TexIR_HorseHair [RuntimeServices.UnboxInt32 (PubF.gHORHair [lHORNo])]);
+				ObjSwimHorseRenderer.GetComponent<Renderer> ().materials [1].SetTexture ("_MainTex", PubF.TexIR_HorseHair [RuntimeServices.UnboxInt32 (PubF.gHORHair [lHORNo])]);
 			} else {
 				TexTrainHorse [0] = PubF.Prepare_HorseTexture (0, 0, 0, 0, 0, 0, true, 0, 1, RuntimeServices.UnboxInt32 (PubF.gHORMarkColor1 [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORMarkColor2 [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORPattern [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORPatternColor [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORLineColor [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHA [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHD [lHORNo]), true, (Texture2D) PubF.gHORTexture [lHORNo], RuntimeServices.UnboxInt32 (PubF.gHORHE [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHF [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHG [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHH [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHI [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHJ [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHK [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHL [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHLColor [lHORNo]), RuntimeServices.UnboxInt32 (PubF.gHORHC [lHORNo]));
 				// Only the first run horse gets the selected horse's textures. The others keep
 				// what they already had.
 				lRunHorseRenderer [0].GetComponent<Renderer> ().material.mainTexture = TexTrainHorse [0];
-				lRunHorseRenderer [0].GetComponent<Renderer> ().materials [1].SetTexture ("_MainTex", (Texture) PubF.TexIR_HorseHair [RuntimeServices.UnboxInt32 (PubF.gHORHair [lHORNo])]);
+				lRunHorseRenderer [0].GetComponent<Renderer> ().materials [1].SetTexture ("_MainTex", PubF.TexIR_HorseHair [RuntimeServices.UnboxInt32 (PubF.gHORHair [lHORNo])]);
 			}
 		}
 	}
@@ -325,7 +324,7 @@ public partial class MainScrF : MonoBehaviour
 	{
 		if (gTrainingNew_Train >= 1 && gTrainingNew_Train <= 3) {
 			lRunHorseCamPos = new Vector3 (850, 40, 17.94188f);
-			lRunHorseCamRot = new Vector3 (12.50076f, 203.9993f, (2.186264e-07f));
+			lRunHorseCamRot = new Vector3 (12.50076f, 203.9993f, 2.186264e-07f);
 			for (int i = 0; i < lRunHorse.Length; i ++) {
 				// Every run horse is first parked at y -1000, out of view. Only the ones this type
 				// uses are then placed on the track.
@@ -361,11 +360,10 @@ public partial class MainScrF : MonoBehaviour
 				lRunJockey [2].transform.position = new Vector3 (lRunHorsePos.x - lRunHorseDiff - 0.6f, lRunHorsePos.y, lRunHorsePos.z + 2.8f);
 				lRunShadow [2].transform.position = new Vector3 (lRunHorsePos.x - lRunHorseDiff - 0.6f, 0.01f, lRunHorsePos.z + 2.8f);
 			}
-			Vector3 mVector = new Vector3 ();
 			// The camera is moved from its fixed base point toward the lead horse with
 			// PubF.MovePointBetweenVector using 20, then aimed at the horse.
-			mVector = PubF.MovePointBetweenVector (lRunHorseCamPos, lRunHorse [0].transform.position, 20);
-			ObjRaceCamera.GetComponent<Camera> ().transform.position = mVector;
+			Vector3 mCamPos = PubF.MovePointBetweenVector (lRunHorseCamPos, lRunHorse [0].transform.position, 20);
+			ObjRaceCamera.GetComponent<Camera> ().transform.position = mCamPos;
 			ObjRaceCamera.GetComponent<Camera> ().transform.LookAt (lRunHorse [0].transform.position);
 			ObjRaceCamera.GetComponent<Camera> ().fieldOfView = 20;
 			Vector3 lCamAngles = ObjRaceCamera.GetComponent<Camera> ().transform.eulerAngles;
@@ -452,16 +450,13 @@ public partial class MainScrF : MonoBehaviour
 	}
 	public virtual void PrepareWorldRace ()
 	{
-		bool mReturn = true;
-		if (mReturn == true) {
-			// Reselecting the horse already used for the world race goes straight to screen 16
-			// without a new W01 request.
-			if (gOldWorldRace_SelectHorseNo == gSelectHorseNo) {
-				gMainScreen = 16;
-			} else {
-				NetProcessF.gNetProcessStart = true;
-				NetProcessF.gConnectType = "W01";
-			}
+		// Reselecting the horse already used for the world race goes straight to screen 16
+		// without a new W01 request.
+		if (gOldWorldRace_SelectHorseNo == gSelectHorseNo) {
+			gMainScreen = 16;
+		} else {
+			NetProcessF.gNetProcessStart = true;
+			NetProcessF.gConnectType = "W01";
 		}
 	}
 }

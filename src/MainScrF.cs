@@ -52,7 +52,7 @@ public partial class MainScrF : MonoBehaviour {
 	[NonSerialized]
 	public static Vector2 gHorseScrollPos = Vector2.zero;
 	[NonSerialized]
-	public static Rect gHorseScrollArea = new Rect(0, 0, (float)811, 0);
+	public static Rect gHorseScrollArea = new Rect(0, 0, 811, 0);
 	[NonSerialized]
 	public static Rect gHorseScrollDispArea = new Rect(0, 88, 831, 478);
 	[NonSerialized]
@@ -228,10 +228,9 @@ public partial class MainScrF : MonoBehaviour {
 
 	public virtual void Init()
 	{
-		bool flag = true;
 		LoadingBoxF.GoMainScene();
 		// Clears the first-load flag on the first entry only; nothing else here depends on it.
-		if (MainScrF.gFirstLoad == flag)
+		if (MainScrF.gFirstLoad)
 		{
 			MainScrF.gFirstLoad = false;
 		}
@@ -256,9 +255,9 @@ public partial class MainScrF : MonoBehaviour {
 		PubF.ButAddCoin = PubF.ARect(1070, 0, 110, 40);
 		// Stable camera stops along the x axis, one per stable position; height and depth stay
 		// fixed.
-		lStableCamPos[0] = new Vector3((float)5.35, (float)1.51, (float)572.88);
-		lStableCamPos[1] = new Vector3((float)15.45, (float)1.51, (float)572.88);
-		lStableCamPos[2] = new Vector3((float)20.82, (float)1.51, (float)572.88);
+		lStableCamPos[0] = new Vector3(5.35f, 1.51f, 572.88f);
+		lStableCamPos[1] = new Vector3(15.45f, 1.51f, 572.88f);
+		lStableCamPos[2] = new Vector3(20.82f, 1.51f, 572.88f);
 		lStableCamPos[3] = new Vector3(26f, 1.51f, 572.88f);
 		lStableCamPos[4] = new Vector3(36f, 1.51f, 572.88f);
 		gUpdateStableCam = true;
@@ -344,9 +343,8 @@ public partial class MainScrF : MonoBehaviour {
 				// cumulative across visits.
 				lRunHorse[i].transform.position = new Vector3(0f, 0f, -30f);
 				lRunHorse[i].transform.rotation = Quaternion.identity;
-				float horseAngle = lRunHorse[i].transform.eulerAngles.y + 90.0f;
 				Vector3 horseAngles = lRunHorse[i].transform.eulerAngles;
-				horseAngles.y = horseAngle;
+				horseAngles.y += 90.0f;
 				lRunHorse[i].transform.eulerAngles = horseAngles;
 				lRunHorseAnimator[i] = (Animator)lRunHorse[i].GetComponent("Animator");
 				lRunShadow[i] = GameObject.Find(RuntimeServices.op_Addition("HorseShadow", i.ToString()));
@@ -358,15 +356,13 @@ public partial class MainScrF : MonoBehaviour {
 					// copy.
 					lRunShadow[i].GetComponent<Renderer>().sharedMaterials = lRunShadow[0].GetComponent<Renderer>().materials;
 				}
-				float shadowAngle = lRunShadow[i].transform.eulerAngles.y + 90.0f;
 				Vector3 shadowAngles = lRunShadow[i].transform.eulerAngles;
-				shadowAngles.y = shadowAngle;
+				shadowAngles.y += 90.0f;
 				lRunShadow[i].transform.eulerAngles = shadowAngles;
 				lRunJockey[i] = GameObject.Find(RuntimeServices.op_Addition("Ridder", i.ToString()));
 				lRunJockey[i].transform.position = new Vector3(0f, 0f, -30f);
-				float jockeyAngle = lRunJockey[i].transform.eulerAngles.y + 90.0f;
 				Vector3 jockeyAngles = lRunJockey[i].transform.eulerAngles;
-				jockeyAngles.y = jockeyAngle;
+				jockeyAngles.y += 90.0f;
 				lRunJockey[i].transform.eulerAngles = jockeyAngles;
 				lRunJockeyAnimator[i] = (Animator)lRunJockey[i].GetComponent("Animator");
 			}
@@ -382,7 +378,7 @@ public partial class MainScrF : MonoBehaviour {
 				}
 				// Each pass writes the same shadow texture; because materials 1 and 2 were rebound
 				// to shadow 0's array above, all three end up sharing one material.
-				lRunShadow[i].GetComponent<Renderer>().material.mainTexture = (Texture)PubF.TexHorse_Shadow;
+				lRunShadow[i].GetComponent<Renderer>().material.mainTexture = PubF.TexHorse_Shadow;
 			}
 			// Picks which two owned horses appear on the training track. With four or more
 			// entries, slots 2 and 3 are used; with three, slot 2 appears twice; with two, slot 1
@@ -439,9 +435,9 @@ public partial class MainScrF : MonoBehaviour {
 					gInitTraingObject = true;
 				}
 				lRunHorseRenderer[1].GetComponent<Renderer>().material.mainTexture = TexTrainHorse[1];
-				lRunHorseRenderer[1].GetComponent<Renderer>().materials[1].SetTexture("_MainTex", (Texture)PubF.TexIR_HorseHair[RuntimeServices.UnboxInt32(PubF.gHORHair[firstHorse])]);
+				lRunHorseRenderer[1].GetComponent<Renderer>().materials[1].SetTexture("_MainTex", PubF.TexIR_HorseHair[RuntimeServices.UnboxInt32(PubF.gHORHair[firstHorse])]);
 				lRunHorseRenderer[2].GetComponent<Renderer>().material.mainTexture = TexTrainHorse[2];
-				lRunHorseRenderer[2].GetComponent<Renderer>().materials[1].SetTexture("_MainTex", (Texture)PubF.TexIR_HorseHair[RuntimeServices.UnboxInt32(PubF.gHORHair[secondHorse])]);
+				lRunHorseRenderer[2].GetComponent<Renderer>().materials[1].SetTexture("_MainTex", PubF.TexIR_HorseHair[RuntimeServices.UnboxInt32(PubF.gHORHair[secondHorse])]);
 				for (int i = 0; i <= 2; i++)
 				{
 					lRunJockeyRenderer1[i] = GameObject.Find(RuntimeServices.op_Addition("Ridder_Model", i.ToString()));
@@ -451,11 +447,11 @@ public partial class MainScrF : MonoBehaviour {
 						// then given the trainer texture; rider 0 keeps its own material and wears
 						// the player's shirt.
 						lRunJockeyRenderer1[i].GetComponent<Renderer>().sharedMaterial = lRunHorseRenderer[0].GetComponent<Renderer>().material;
-						lRunJockeyRenderer1[i].GetComponent<Renderer>().material.mainTexture = (Texture)Textrainer;
+						lRunJockeyRenderer1[i].GetComponent<Renderer>().material.mainTexture = Textrainer;
 					}
 					else
 					{
-						lRunJockeyRenderer1[i].GetComponent<Renderer>().material.mainTexture = (Texture)TexUserShirt;
+						lRunJockeyRenderer1[i].GetComponent<Renderer>().material.mainTexture = TexUserShirt;
 					}
 				}
 			}
@@ -475,7 +471,7 @@ public partial class MainScrF : MonoBehaviour {
 		ObjClimbUpHill_JockeyAnimator = (Animator)ObjClimbUpHill_Jockey.GetComponent("Animator");
 		// TexUserShirt is only built inside the training branch above, so with too few horses this
 		// assigns whatever it held before, possibly null.
-		ObjClimbUpHill_JockeyRenderer.GetComponent<Renderer>().material.mainTexture = (Texture)TexUserShirt;
+		ObjClimbUpHill_JockeyRenderer.GetComponent<Renderer>().material.mainTexture = TexUserShirt;
 		ObjClimbUpHill_Prefabs.SetActive(false);
 	}
 
