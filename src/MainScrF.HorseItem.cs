@@ -10,10 +10,10 @@ public partial class MainScrF : MonoBehaviour
         int posX = 0;
         int posY = 0;
         // Load the item bonuses for the gear the horse already wears. This call fills
-        // PubF.gItemAdd*, which lines 29-40 read, so it must come before them. Line 735 reloads
-        // them for the pending choice.
+        // PubF.gItemAdd*, which the AddControl calls below read, so it must come before them. The
+        // second getItemValue call reloads them for the pending choice.
         PubF.getItemValue(RuntimeServices.UnboxInt32(PubF.gHORHA[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORHB[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORHC[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORHD[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORHE[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORHF[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORHG[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORHH[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORHI[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORHJ[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORHK[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORHL[gSelectHorseNo]));
-        // Starting values for the "before" column of the preview. Lines 736-747 read the same
+        // Starting values for the "before" column of the preview. The new* values read the same
         // arrays again, so before and after differ only in the item bonuses added on top.
         int oldSpeed = RuntimeServices.UnboxInt32(PubF.gHORSpeedPer[gSelectHorseNo]);
         int oldPower = RuntimeServices.UnboxInt32(PubF.gHORPower[gSelectHorseNo]);
@@ -28,8 +28,8 @@ public partial class MainScrF : MonoBehaviour
         int oldClockwise = RuntimeServices.UnboxInt32(PubF.gHORClockwise[gSelectHorseNo]);
         int oldCounterClock = RuntimeServices.UnboxInt32(PubF.gHORCounterClock[gSelectHorseNo]);
         // Each stat gets the bonus from the worn gear, with 0 and the horse's own maximum passed
-        // as bounds. The "after" values at 748-759 are bounded the same way, so the comparison
-        // from line 761 on is like for like.
+        // as bounds. The "after" new* values are bounded the same way, so the result rows
+        // compare like for like.
         oldSpeed = AddControl(oldSpeed, PubF.gItemAddSpeed, 0, RuntimeServices.UnboxInt32(PubF.gHORMaxSpeedPer[gSelectHorseNo]));
         oldPower = AddControl(oldPower, PubF.gItemAddPower, 0, RuntimeServices.UnboxInt32(PubF.gHORMaxPower[gSelectHorseNo]));
         oldGreen = AddControl(oldGreen, PubF.gItemAddGreen, 0, RuntimeServices.UnboxInt32(PubF.gHORMaxGreen[gSelectHorseNo]));
@@ -42,14 +42,14 @@ public partial class MainScrF : MonoBehaviour
         oldOblique = AddControl(oldOblique, PubF.gItemAddOblique, 0, RuntimeServices.UnboxInt32(PubF.gHORMaxOblique[gSelectHorseNo]));
         oldClockwise = AddControl(oldClockwise, PubF.gItemAddClockwise, 0, RuntimeServices.UnboxInt32(PubF.gHORMaxClockwise[gSelectHorseNo]));
         oldCounterClock = AddControl(oldCounterClock, PubF.gItemAddCounterClock, 0, RuntimeServices.UnboxInt32(PubF.gHORMaxCounterClock[gSelectHorseNo]));
-        // Left panel, 300 wide, holding one row per gear slot. Right panel at line 218 holds the
+        // Left panel, 300 wide, holding one row per gear slot. The right panel, the second box, holds the
         // choices for the slot picked here.
         Vector4 box = DrawF.Draw_NewBox(2, 150, 100, 300, 540, false, string.Empty, false);
         // The scroll view starts 20 below the box top. Every hit rect built inside it adds the
         // same 20 (box.y + 20f), so change both together.
         gHorseItemScrollDispArea = new Rect(box.x, box.y + 20, 300f, 500f);
-        // Scale the GUI for screen size while inside the scroll view. Line 216 resets the matrix
-        // so later drawing is not scaled twice.
+        // Scale the GUI for screen size while inside the scroll view. The matrix is reset after
+        // EndScrollView so later drawing is not scaled twice.
         GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1f));
         gHorseItemScrollPos = GUI.BeginScrollView(gHorseItemScrollDispArea, gHorseItemScrollPos, gHorseItemScrollArea, GUIStyle.none, GUIStyle.none);
         posX = 20;
@@ -107,7 +107,7 @@ public partial class MainScrF : MonoBehaviour
         if (gSelectItemHE > 0)
         {
             // Odd eye choices are tinted grey and even ones blue. The same odd set, plus 0, is
-            // priced in credits at line 868.
+            // priced in credits when gChangeItem is 5.
             if (gSelectItemHE == 1 || gSelectItemHE == 3 || gSelectItemHE == 5 || gSelectItemHE == 7 || gSelectItemHE == 9)
             {
                 GUI.color = new Color(0.5f, 0.5f, 0.5f);
@@ -238,7 +238,7 @@ public partial class MainScrF : MonoBehaviour
         ButSelectItem[9] = PubF.ARect((int)(box.x + posX), (int)(box.y + 20f + posY - gHorseItemScrollPos.y), 260, 60);
         posY += 80;
         GUI.EndScrollView();
-        GUI.matrix = Matrix4x4.Scale(new Vector3(1f, 1f, 1f));
+        GUI.matrix = Matrix4x4.identity;
         // The content height is set only after all rows are drawn, so a change in the number of
         // rows takes effect on the next frame's BeginScrollView.
         gHorseItemScrollArea.height = posY;
@@ -254,7 +254,7 @@ public partial class MainScrF : MonoBehaviour
             while (idx < ButSelectItemHA.Length)
             {
                 ButSelectItemHA[idx] = DrawF.DrawButtonDown(Texequipment_body[idx], posX, posY, lMDSelectItemHA[idx]);
-                // The tick marks what the horse wears now. The highlight at 231 marks the pending
+                // The tick marks what the horse wears now. The highlight below marks the pending
                 // choice. The two differ until the change is confirmed.
                 if (RuntimeServices.EqualityOperator(PubF.gHORHA[gSelectHorseNo], idx))
                 {
@@ -267,7 +267,7 @@ public partial class MainScrF : MonoBehaviour
                     Draw_ItemName(box, TxtF.Horse_NewHA[gSelectItemHA]);
                 }
                 posX += 80;
-                if (!(posX < box.x + 320f))
+                if (posX >= box.x + 320f)
                 {
                     posY += 80;
                     posX = (int)(box.x + 20f);
@@ -306,7 +306,7 @@ public partial class MainScrF : MonoBehaviour
                 {
                     DrawF.DrawSimpleTexture(TexCL_btn_clothes_select_highlight, posX - 3, posY - 3, TexCL_btn_clothes_select_highlight.width + 6, TexCL_btn_clothes_select_highlight.height + 6, true);
                 }
-                // The 20f here must match the display area offset at line 251, or the clicks will
+                // The 20f here must match the offset of lShirtScrollDispArea, or the clicks will
                 // not line up with the swatches.
                 ButShirtColour[idx] = PubF.ARect((int)(box.x + posX), (int)(box.y + 20f + posY - lShirtScrollPos.y), Texclothes_color.width, Texclothes_color.height);
                 posX += 80;
@@ -315,7 +315,7 @@ public partial class MainScrF : MonoBehaviour
                 if (posX >= 320)
                 {
                     posX = 20;
-                    // The last swatch does not advance posY, so the single += 75 at line 280
+                    // The last swatch does not advance posY, so the single += 75 after the loop
                     // closes the final row exactly once. Example: 8 colours (Length 9) give 2 rows
                     // of 4 and a height of 150.
                     if (idx < ButShirtColour.Length - 1)
@@ -326,7 +326,7 @@ public partial class MainScrF : MonoBehaviour
             }
             posY += 75;
             GUI.EndScrollView();
-            GUI.matrix = Matrix4x4.Scale(new Vector3(1f, 1f, 1f));
+            GUI.matrix = Matrix4x4.identity;
             lShirtScrollArea.height = posY;
         }
         else if (lSelectItem == 3)
@@ -364,7 +364,7 @@ public partial class MainScrF : MonoBehaviour
                     }
                 }
                 posX += 80;
-                if (!(posX < box.x + 320f))
+                if (posX >= box.x + 320f)
                 {
                     posY += 80;
                     posX = (int)(box.x + 20f);
@@ -378,8 +378,8 @@ public partial class MainScrF : MonoBehaviour
             {
                 ButShirtColour[idx] = new Rect(0f, 0f, 0f, 0f);
             }
-            // The head colour grid is 120 below the box top. Line 348 uses the same 120, so change
-            // both together.
+            // The head colour grid is 120 below the box top. The ButShirtColour rects use the same
+            // 120, so change both together.
             lShirtScrollDispArea = new Rect(box.x, box.y + 120f, 340f, 260f);
             posX = 20;
             posY = 0;
@@ -413,7 +413,7 @@ public partial class MainScrF : MonoBehaviour
             }
             posY += 75;
             GUI.EndScrollView();
-            GUI.matrix = Matrix4x4.Scale(new Vector3(1f, 1f, 1f));
+            GUI.matrix = Matrix4x4.identity;
             lShirtScrollArea.height = posY;
         }
         else if (lSelectItem == 4)
@@ -432,7 +432,7 @@ public partial class MainScrF : MonoBehaviour
                     Draw_ItemName(box, TxtF.Horse_NewHD[gSelectItemHD]);
                 }
                 posX += 80;
-                if (!(posX < box.x + 320f))
+                if (posX >= box.x + 320f)
                 {
                     posY += 80;
                     posX = (int)(box.x + 20f);
@@ -476,7 +476,7 @@ public partial class MainScrF : MonoBehaviour
                     }
                 }
                 posX += 80;
-                if (!(posX < box.x + 320f))
+                if (posX >= box.x + 320f)
                 {
                     posY += 80;
                     posX = (int)(box.x + 20f);
@@ -508,7 +508,7 @@ public partial class MainScrF : MonoBehaviour
                 {
                     DrawF.DrawSimpleTexture(TexCL_btn_clothes_select_highlight, posX - 3, posY - 3, TexCL_btn_clothes_select_highlight.width + 6, TexCL_btn_clothes_select_highlight.height + 6, true);
                 }
-                // The 260f must match line 436.
+                // The 260f must match the offset of lShirtScrollDispArea.
                 ButShirtColour[idx] = PubF.ARect((int)(box.x + posX), (int)(box.y + 260f + posY - lShirtScrollPos.y), Texclothes_color.width, Texclothes_color.height);
                 posX += 80;
                 if (posX >= 320)
@@ -522,7 +522,7 @@ public partial class MainScrF : MonoBehaviour
             }
             posY += 75;
             GUI.EndScrollView();
-            GUI.matrix = Matrix4x4.Scale(new Vector3(1f, 1f, 1f));
+            GUI.matrix = Matrix4x4.identity;
             lShirtScrollArea.height = posY;
         }
         else if (lSelectItem == 6)
@@ -548,7 +548,7 @@ public partial class MainScrF : MonoBehaviour
                     }
                 }
                 posX += 80;
-                if (!(posX < box.x + 320f))
+                if (posX >= box.x + 320f)
                 {
                     posY += 80;
                     posX = (int)(box.x + 20f);
@@ -583,7 +583,7 @@ public partial class MainScrF : MonoBehaviour
                     }
                 }
                 posX += 80;
-                if (!(posX < box.x + 320f))
+                if (posX >= box.x + 320f)
                 {
                     posY += 80;
                     posX = (int)(box.x + 20f);
@@ -596,7 +596,7 @@ public partial class MainScrF : MonoBehaviour
             idx = 0;
             while (idx < ButSelectItemHH.Length)
             {
-                // Same layering as line 135: choices 3 to 5 go over base texture 0. Only the top
+                // Same layering as the noseband row: choices 3 to 5 go over base texture 0. Only the top
                 // draw's result is kept as the hit rect.
                 if (idx >= 3 && idx <= 5)
                 {
@@ -624,7 +624,7 @@ public partial class MainScrF : MonoBehaviour
                     }
                 }
                 posX += 80;
-                if (!(posX < box.x + 320f))
+                if (posX >= box.x + 320f)
                 {
                     posY += 80;
                     posX = (int)(box.x + 20f);
@@ -655,7 +655,7 @@ public partial class MainScrF : MonoBehaviour
                     }
                 }
                 posX += 80;
-                if (!(posX < box.x + 320f))
+                if (posX >= box.x + 320f)
                 {
                     posY += 80;
                     posX = (int)(box.x + 20f);
@@ -690,7 +690,7 @@ public partial class MainScrF : MonoBehaviour
                     }
                 }
                 posX += 80;
-                if (!(posX < box.x + 320f))
+                if (posX >= box.x + 320f)
                 {
                     posY += 80;
                     posX = (int)(box.x + 20f);
@@ -714,7 +714,7 @@ public partial class MainScrF : MonoBehaviour
                     Draw_ItemName(box, TxtF.Horse_NewHK[gSelectItemHK]);
                 }
                 posX += 80;
-                if (!(posX < box.x + 320f))
+                if (posX >= box.x + 320f)
                 {
                     posY += 80;
                     posX = (int)(box.x + 20f);
@@ -748,7 +748,7 @@ public partial class MainScrF : MonoBehaviour
                     Draw_ItemName(box, TxtF.Horse_NewHL[gSelectItemHL]);
                 }
                 posX += 80;
-                if (!(posX < box.x + 320f))
+                if (posX >= box.x + 320f)
                 {
                     posY += 80;
                     posX = (int)(box.x + 20f);
@@ -793,7 +793,7 @@ public partial class MainScrF : MonoBehaviour
             }
             posY += 75;
             GUI.EndScrollView();
-            GUI.matrix = Matrix4x4.Scale(new Vector3(1f, 1f, 1f));
+            GUI.matrix = Matrix4x4.identity;
             lShirtScrollArea.height = posY;
         }
         // Load the bonuses for the pending selection. This overwrites the PubF.gItemAdd* values

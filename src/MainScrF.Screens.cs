@@ -49,27 +49,27 @@ public partial class MainScrF : MonoBehaviour {
 	/// </summary>
 	public int lMsgCount;
 
-	public virtual void Draw_ItemName( Vector4 lVector4, string lItemName) {
+	public virtual void Draw_ItemName( Vector4 lBox, string lItemName) {
 		
 		// Same translucent backdrop; white is restored before the name is drawn.
 		GUI.color = new Color( 1, 1, 1, 0.2F );
 		// 兩格道具才有的名稱
-		DrawF.DrawSimpleTexture( PubF.Texbox_title_bar_b[6], (int)(lVector4.x + 5), (int)(lVector4.y - 30), 330, 30 ); 
+		DrawF.DrawSimpleTexture( PubF.Texbox_title_bar_b[6], (int)(lBox.x + 5), (int)(lBox.y - 30), 330, 30 ); 
 		GUI.color = Color.white;
-		DrawF.DrawText( lItemName, (int)(lVector4.x + 5), (int)(lVector4.y - 30), 330, 30, new Vector3( 0.85F, 0.85F, 0 ), Color.white, GUI.color, 4 ) ; 
+		DrawF.DrawText( lItemName, (int)(lBox.x + 5), (int)(lBox.y - 30), 330, 30, new Vector3( 0.85F, 0.85F, 0 ), Color.white, GUI.color, 4 ) ; 
 	}
 
 
-	public virtual void Draw_ChangeItemResult(int lCount, string lDesc , int lCurFlag , int lNewFlag , int lDisplayFlag ) {
+	public virtual void Draw_ChangeItemResult(int lRow, string lDesc , int lOldValue , int lNewValue , int lDisplayFlag ) {
 		
 		int lLeft = 0, lTop = 0 ; 
 		// There are only four result slots, laid out as a 2x2 grid (left 472/635, top 501/538). A
-		// count above 4 draws nothing.
-		if ( lCount <= 4 ) {
-			if ( lCount == 1 ) {  lLeft = 472;	 lTop = 501 ; } 
-			else if ( lCount == 2 ) { lLeft = 472 ; lTop = 538 ; } 
-			else if ( lCount == 3 ) { lLeft = 635 ; lTop = 501 ; } 
-			else if ( lCount == 4 ) { lLeft = 635 ; lTop = 538 ; }		
+		// row above 4 draws nothing.
+		if ( lRow <= 4 ) {
+			if ( lRow == 1 ) {  lLeft = 472;	 lTop = 501 ; } 
+			else if ( lRow == 2 ) { lLeft = 472 ; lTop = 538 ; } 
+			else if ( lRow == 3 ) { lLeft = 635 ; lTop = 501 ; } 
+			else if ( lRow == 4 ) { lLeft = 635 ; lTop = 538 ; }		
 			
 			// The dimmed backdrop is drawn at 0.2 alpha. Color is reset to white before the text
 			// so the label isn't faded too.
@@ -78,10 +78,10 @@ public partial class MainScrF : MonoBehaviour {
 			GUI.color = Color.white;
 			DrawF.DrawText( lDesc, lLeft , lTop , 100 , 30 , new Vector3( 0.85F , 0.85F , 0 ) , Color.white , GUI.color , 4 ) ; 
 			
-			DrawF.DrawSimpleTexture( PubF.getAbilityTex(lNewFlag, lDisplayFlag) , lLeft + 100 , lTop , 50 , 30 ) ;
+			DrawF.DrawSimpleTexture( PubF.getAbilityTex(lNewValue, lDisplayFlag) , lLeft + 100 , lTop , 50 , 30 ) ;
 			// The arrow sits at left + 80, inside the 100-wide description, just before the
 			// ability icon at left + 100.
-			DrawArrowTex( lLeft + 80 , lTop - 1 , lCurFlag , lNewFlag , false ) ;
+			DrawArrowTex( lLeft + 80 , lTop - 1 , lOldValue , lNewValue , false ) ;
 		}
 	}	
 
@@ -129,7 +129,7 @@ public partial class MainScrF : MonoBehaviour {
 			
 			// Resets to unit scale so the loudspeaker button and any later drawing use unscaled
 			// coordinates.
-			GUI.matrix =  Matrix4x4.Scale(new Vector3( 1, 1, 1));
+			GUI.matrix =  Matrix4x4.identity;
 		}
 		// 廣播按鈕
 		ButSendPublicMsg = DrawF.DrawButtonDown( TexMA_notice_bar_loudspeaker, 158 , 50 , lMDSendPublicMsg);
@@ -137,7 +137,6 @@ public partial class MainScrF : MonoBehaviour {
 
 	public virtual void Draw_SelectRaceType() {
 
-		bool lb = true;
 		DrawF.Draw_Dark_BG();
 		Vector4 myV = DrawF.Draw_NewBox( 2, 602, 318 , true );
 		
@@ -146,7 +145,7 @@ public partial class MainScrF : MonoBehaviour {
 		ButSelectRaceType = PubF.ARect( (int)myV.z , (int)myV.w , 46 , 46);
 		// The world-race button is live only while lRegisterButtonOn is true. Otherwise a dark
 		// texture is drawn, and ButWorldRace keeps whatever rect it held before.
-		if ( lRegisterButtonOn == lb ) ButWorldRace = DrawF.DrawButtonDown( TexMA_btn_world_game, (int)myV.x + 50, (int)myV.y + 50, lMDWorldRace , PubF.gNewUser == 24 , PubF.gTimeElapsed ) ;
+		if ( lRegisterButtonOn ) ButWorldRace = DrawF.DrawButtonDown( TexMA_btn_world_game, (int)myV.x + 50, (int)myV.y + 50, lMDWorldRace , PubF.gNewUser == 24 , PubF.gTimeElapsed ) ;
 		else DrawF.DrawSimpleTexture( TexMA_btn_world_game_dark, (int)myV.x + 50, (int)myV.y + 50 );
 		ButChampionRace = DrawF.DrawButtonDown( TexMA_btn_champion, (int)myV.x + 350, (int)myV.y + 50, lMDChampionRace ) ;
 	}
@@ -164,12 +163,10 @@ public partial class MainScrF : MonoBehaviour {
 		ButShop = DrawF.DrawButtonDown( TexMA_btn_in_app , (int)PubF.gLButton5.xMin , (int)PubF.gLButton5.yMin , lMDShop) ;
 		ButNews = DrawF.DrawButtonDown( TexMA_btn_list , (int)PubF.gLButton6.xMin , (int)PubF.gLButton6.yMin , lMDNews ) ;
 		ButChat = DrawF.DrawButtonDown( TexUG_btn_chat_room , (int)PubF.gLButton7.xMin , (int)PubF.gLButton7.yMin , lMDChat ) ;
-		string lstr = PubF.getAdvBuyHorseDate();
 	}
 
 	public virtual void Draw_News() {
 		// 畫News List ... 
-		int lTop = 44;
 		Vector4 myV = DrawF.Draw_NewBox( 2, 710, 540 , true );
 
 		// The close hit area is the box corner, the same as in the other sheets.
@@ -213,7 +210,7 @@ public partial class MainScrF : MonoBehaviour {
 	
 	public virtual void Draw_Events() {
 		int lTop = 90 ;
-		int i=0, j=0;
+		int i=0;
 		string lDate = string.Empty ;
 		// A string.Empty title is passed to the box.
 		Vector4 myV = DrawF.Draw_NewBox( 2, 740, 600 , true , string.Empty);
@@ -300,7 +297,7 @@ public partial class MainScrF : MonoBehaviour {
 		}
 		
 		GUI.EndScrollView();
-		GUI.matrix = Matrix4x4.Scale(new Vector3( 1, 1, 1));
+		GUI.matrix = Matrix4x4.identity;
 		// The scroll content height follows the banners drawn: it starts at 90 and adds 120 per
 		// banner. For example, three banners give 450.
 		lEventScrollArea.height = lTop ; 
@@ -330,7 +327,6 @@ public partial class MainScrF : MonoBehaviour {
 		int lIntField = 0, lClass = 0, lLand = 0, lGround = 0;
 		string lDesc = string.Empty;
 		int lDistance = 0 ;
-		int lRank = 0;
 		int lWT = 0 ;
 		int lRegisterCredits = 0 ;
 		int lActionPoint = 0;
