@@ -66,23 +66,22 @@ public class DailyGiftF: MonoBehaviour
 	/// </summary>
 	public static void Draw_DailyGift (  float lTimeElapsed)
 	{
-		bool leave= true;
 		
-		if( DailyGiftF.gShowDailyGift== leave)
+		if( DailyGiftF.gShowDailyGift)
 		{
 		DrawF.Draw_Dark_BG();  // 黑背景
 		
 		// 框框
-		DrawF.DrawSimpleTexture( (Texture )DailyGiftF.TexMA_login_reward_bg, 140, 10);
+		DrawF.DrawSimpleTexture( DailyGiftF.TexMA_login_reward_bg, 140, 10);
 		
 		// 標題
-		DrawF.DrawSimpleTexture( (Texture )DailyGiftF.TexMA_login_reward_name, 510, 12);
+		DrawF.DrawSimpleTexture( DailyGiftF.TexMA_login_reward_name, 510, 12);
 		
 		// 退出按鈕
 		Vector4  rectB= new Vector4( 140, 10, 0,0);
 		rectB.z= 1109;
 		rectB.w= 34;
-		DrawF.DrawSimpleTexture( (Texture )PubF.Texbox_exit[ 3], (int)rectB.z, (int)rectB.w);
+		DrawF.DrawSimpleTexture( PubF.Texbox_exit[ 3], (int)rectB.z, (int)rectB.w);
 		// The back button's hit area comes from the same position as its texture, so both must
 		// change together.
 		ButDailyGiftBack= PubF.ARect( (int)rectB.z, (int)rectB.w, 46, 46);
@@ -116,7 +115,7 @@ public class DailyGiftF: MonoBehaviour
 		Draw_EachDay( (int)rectB.x+626 , (int)rectB.y+360 , 7);
 		//*********** VIP每日登入優惠 - 第七天 - 結束 ***********
 		
-		if( !( NetProcessF.gNetProcessStart == leave || MsgBoxF.gShowMsgBox == leave))
+		if( !( NetProcessF.gNetProcessStart || MsgBoxF.gShowMsgBox))
 		{
 		MouseMove();
 		MouseDown();
@@ -124,7 +123,7 @@ public class DailyGiftF: MonoBehaviour
 		}
 		// Closing happens after this frame's drawing, so textures are unloaded only after their
 		// last use in this frame.
-		if( DailyGiftF.gCloseDailyGift== leave)
+		if( DailyGiftF.gCloseDailyGift)
 		{
             DailyGiftF.gShowDailyGift= false;
 			// Frees the textures that ClearPublicTexture unloads. Start_DailyGift must run again
@@ -137,7 +136,6 @@ public class DailyGiftF: MonoBehaviour
     
 	public static void Draw_EachDay(int lLeft, int lTop, int lDay)
 	{
-		bool leave= true;
 		int a= 0;
 		int b= 0;
 		
@@ -168,84 +166,84 @@ public class DailyGiftF: MonoBehaviour
 		b= 80;
 		if( credit> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_coin, lLeft+20 , lTop+b, 70, 70);							
+			DrawF.DrawSimpleTexture( TexMA_login_reward_coin, lLeft+20 , lTop+b, 70, 70);							
 			DrawF.DrawText( TxtF.User_Credits, lLeft+95, lTop+b, 120, 40, new Vector3( 0.8f, 0.8f, 0), Color.white, PubF.gDefaultColor, 3);
 			PubF.DrawNumber( "x "+ PubF.CStr( credit), lLeft+100, lTop+b+30, 120, 40, 3, Color.yellow);
 			b+= 80;
 		}
 		if( coin> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_diamond, lLeft+20 , lTop+b, 70, 70);						
+			DrawF.DrawSimpleTexture( TexMA_login_reward_diamond, lLeft+20 , lTop+b, 70, 70);						
 			DrawF.DrawText( TxtF.User_Coin, lLeft+95, lTop+b, 120, 40, new Vector3( 0.8f, 0.8f, 0), Color.white, PubF.gDefaultColor, 3);
 			PubF.DrawNumber( "x "+ PubF.CStr( coin), lLeft+100, lTop+b+30, 120, 40, 3, Color.yellow);
 			b+= 80;
 		}
 		if( remedy> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_ganoderma, lLeft+20 , lTop+b, 70, 70);	
+			DrawF.DrawSimpleTexture( TexMA_login_reward_ganoderma, lLeft+20 , lTop+b, 70, 70);	
 			DrawF.DrawText( TxtF.TrainingNew_Eat[ 3] , lLeft+95, lTop+b, 120, 40, new Vector3( 0.8f, 0.8f, 0), Color.white, PubF.gDefaultColor, 3);
 			PubF.DrawNumber( "x "+ PubF.CStr( remedy), lLeft+100, lTop+b+30, 120, 40, 3, Color.yellow);
 			b+= 80;
 		}
 		if( apple> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_apple_vinegar, lLeft+20 , lTop+b, 70, 70);								
+			DrawF.DrawSimpleTexture( TexMA_login_reward_apple_vinegar, lLeft+20 , lTop+b, 70, 70);								
 			DrawF.DrawText( TxtF.TrainingNew_Eat[ 4], lLeft+95, lTop+b, 120, 40, new Vector3( 0.8f, 0.8f, 0), Color.white, PubF.gDefaultColor, 3);
 			PubF.DrawNumber( "x "+ PubF.CStr( apple), lLeft+100, lTop+b+30, 120, 40, 3, Color.yellow); 
 			b+= 80;
 		}
 		if( vitamin> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_vitamin, lLeft+20 , lTop+b, 70, 70);								
+			DrawF.DrawSimpleTexture( TexMA_login_reward_vitamin, lLeft+20 , lTop+b, 70, 70);								
 			DrawF.DrawText( TxtF.TrainingNew_Eat[ 5], lLeft+95, lTop+b, 120, 40, new Vector3( 0.8f, 0.8f, 0), Color.white, PubF.gDefaultColor, 3);
 			PubF.DrawNumber( "x "+ PubF.CStr( vitamin), lLeft+100, lTop+b+30, 120, 40, 3, Color.yellow);
 			b+= 80;
 		}
 		if( ap> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_recover_cure, lLeft+20 , lTop+b, 70, 70);	
+			DrawF.DrawSimpleTexture( TexMA_login_reward_recover_cure, lLeft+20 , lTop+b, 70, 70);	
 			DrawF.DrawText( TxtF.RecoverAP_Name , lLeft+95, lTop+b, 120, 40, new Vector3( 0.8f, 0.8f, 0), Color.white, PubF.gDefaultColor, 3);
 			PubF.DrawNumber( "x "+ PubF.CStr( ap), lLeft+100, lTop+b+30, 120, 40, 3, Color.yellow);
 			b+= 80;
 		}
 		if( calcium> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_calcium, lLeft+20 , lTop+b, 70, 70);		
+			DrawF.DrawSimpleTexture( TexMA_login_reward_calcium, lLeft+20 , lTop+b, 70, 70);		
 			DrawF.DrawText( TxtF.Horse_Item[ 1] , lLeft+95, lTop+b, 120, 40, new Vector3( 0.8f, 0.8f, 0), Color.white, PubF.gDefaultColor, 3);
 			PubF.DrawNumber( "x "+ PubF.CStr( calcium), lLeft+100, lTop+b+30, 120, 40, 3, Color.yellow);
 			b+= 80;
 		}
 		if( electrolyte> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_electrolyte, lLeft+20 , lTop+b, 70, 70);			
+			DrawF.DrawSimpleTexture( TexMA_login_reward_electrolyte, lLeft+20 , lTop+b, 70, 70);			
 			DrawF.DrawText( TxtF.Horse_Item[ 2], lLeft+95, lTop+b, 120, 40, new Vector3( 0.8f, 0.8f, 0), Color.white, PubF.gDefaultColor, 3);
 			PubF.DrawNumber( "x "+ PubF.CStr( electrolyte), lLeft+100, lTop+b+30, 120, 40, 3, Color.yellow);
 			b+= 80;
 		}
 		if( amino_acids> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_amino_acid, lLeft+20 , lTop+b, 70, 70);			
+			DrawF.DrawSimpleTexture( TexMA_login_reward_amino_acid, lLeft+20 , lTop+b, 70, 70);			
 			DrawF.DrawText( TxtF.Horse_Item[ 3], lLeft+95, lTop+b, 120, 40, new Vector3( 0.8f, 0.8f, 0), Color.white, PubF.gDefaultColor, 3);
 			PubF.DrawNumber( "x "+ PubF.CStr( amino_acids), lLeft+100, lTop+b+30, 120, 40, 3, Color.yellow);
 			b+= 80;
 		}
 		if( teaser> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_teaser, lLeft+20 , lTop+b, 70, 70);			
+			DrawF.DrawSimpleTexture( TexMA_login_reward_teaser, lLeft+20 , lTop+b, 70, 70);			
 			DrawF.DrawText( TxtF.Horse_Item[ 4], lLeft+95, lTop+b, 120, 40, new Vector3( 0.8f, 0.8f, 0), Color.white, PubF.gDefaultColor, 3);
 			PubF.DrawNumber( "x "+ PubF.CStr( teaser), lLeft+100, lTop+b+30, 120, 40, 3, Color.yellow);
 			b+= 80;
 		}
 		if( ticket> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_rider_ticket, lLeft+20 , lTop+b, 70, 70);			
+			DrawF.DrawSimpleTexture( TexMA_login_reward_rider_ticket, lLeft+20 , lTop+b, 70, 70);			
 			DrawF.DrawText( TxtF.User_JockeyCoupon, lLeft+95, lTop+b, 120, 40, new Vector3( 0.8f, 0.8f, 0), Color.white, PubF.gDefaultColor, 3);
 			PubF.DrawNumber( "x "+ PubF.CStr( ticket), lLeft+100, lTop+b+30, 120, 40, 3, Color.yellow);
 			b+= 80;
 		}
 		if( horse> 0)
 		{
-			DrawF.DrawSimpleTexture( (Texture )TexMA_login_reward_horse, lLeft+20 , lTop+b, 70, 70);			
+			DrawF.DrawSimpleTexture( TexMA_login_reward_horse, lLeft+20 , lTop+b, 70, 70);			
 			// A horse value of 6 picks the Horse6 label; any other value above zero picks the
 			// Horse5 label.
 			if( horse== 6)
@@ -259,10 +257,10 @@ public class DailyGiftF: MonoBehaviour
 		{
 			// Only the day claimed in this session gets the animated stamp, and only when the
 			// screen was opened with lGetGift set. Earlier days get the static stamp.
-			if( gDailyGift_GetGift== leave && PubF.gUserLoginGift== lDay)  // 剛拿
-				DrawF.DrawSimpleTexture( (Texture )TexSH_get_stamp, lLeft+110 , lTop+150+20, 120, 100, false, PubF.gTimeElapsed, 1);
+			if( gDailyGift_GetGift && PubF.gUserLoginGift== lDay)  // 剛拿
+				DrawF.DrawSimpleTexture( TexSH_get_stamp, lLeft+110 , lTop+150+20, 120, 100, false, PubF.gTimeElapsed, 1);
 			else  // 已拿
-				DrawF.DrawSimpleTexture( (Texture )TexSH_get_stamp, lLeft+110 , lTop+150+20, 120, 100);	
+				DrawF.DrawSimpleTexture( TexSH_get_stamp, lLeft+110 , lTop+150+20, 120, 100);	
 		}
 
 	}
@@ -358,9 +356,8 @@ public class DailyGiftF: MonoBehaviour
 
 	public static void MouseMove()
 	{
-		bool leave= true;
 		
-		if( DailyGiftF.gShowDailyGift== leave && ControlF.gMouseMove== leave)
+		if( DailyGiftF.gShowDailyGift && ControlF.gMouseMove)
 		{
 			lPressPos= ControlF.MouseMoveEvent();
 		
@@ -435,20 +432,20 @@ public class DailyGiftF: MonoBehaviour
 
 		// Cumulative pay threshold for each VIP level, indexed by level 0 to 6, in ascending
 		// order; CalPayPer relies on that order for the divisor to be positive.
-		float[] gVIPLimit = new float[]{ 0, 0.99f, 19.99f, 99, 999, 1999, 2999};  // VIP資金上限
+		float[] lVIPLimit = new float[]{ 0, 0.99f, 19.99f, 99, 999, 1999, 2999};  // VIP資金上限
 		
 		// A player already at the last entry (index 6) has no next level, so the result stays 0
 		// instead of reading past the end of the table.
-		if( PubF.gUserVIP < gVIPLimit.Length - 1 ) // 尚未達到VIP6
+		if( PubF.gUserVIP < lVIPLimit.Length - 1 ) // 尚未達到VIP6
 		{
 			if( PubF.gUserPayAmount > 0 ) // 充值金額大於0
 			{
-				if( gVIPLimit[ PubF.gUserVIP + 1] > 0)
+				if( lVIPLimit[ PubF.gUserVIP + 1] > 0)
                 {
 					// Percentage of the way from the current VIP level's threshold to the next
 					// one, rounded to 2 places. Example: VIP 2 (19.99) toward VIP 3 (99) with
 					// 59.49 paid gives (59.49-19.99)/(99-19.99)*100 = 49.99.
-					result= PubF.Round( ( PubF.gUserPayAmount - gVIPLimit[ PubF.gUserVIP]) / ( gVIPLimit[ PubF.gUserVIP + 1] - gVIPLimit[ PubF.gUserVIP] ) * 100, 2 ); 
+					result= PubF.Round( ( PubF.gUserPayAmount - lVIPLimit[ PubF.gUserVIP]) / ( lVIPLimit[ PubF.gUserVIP + 1] - lVIPLimit[ PubF.gUserVIP] ) * 100, 2 ); 
 					// The negated test also catches NaN, so NaN and amounts below the current
 					// threshold both become 0; amounts past the next threshold are capped at 100.
 					if( !( result >= 0)) 

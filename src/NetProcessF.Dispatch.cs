@@ -226,7 +226,7 @@ public partial class NetProcessF : MonoBehaviour
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			lCurLoc = 0;
 			double lI;
-			lI = (double) (PubF.ArrayNum(PubF.gArr, lCurLoc));
+			lI = PubF.ArrayNum(PubF.gArr, lCurLoc);
 
 			++lCurLoc;
 			if (lI == 1) {
@@ -316,7 +316,7 @@ public partial class NetProcessF : MonoBehaviour
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			lCurLoc = 0;
 			double lI;
-			lI = (double) (PubF.ArrayNum(PubF.gArr, lCurLoc));
+			lI = PubF.ArrayNum(PubF.gArr, lCurLoc);
 
 			++lCurLoc;
 			if (lI == 1) {
@@ -388,7 +388,7 @@ public partial class NetProcessF : MonoBehaviour
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			lCurLoc = 0;
 			double lI;
-			lI = (double) (PubF.ArrayNum(PubF.gArr, lCurLoc));
+			lI = PubF.ArrayNum(PubF.gArr, lCurLoc);
 
 			++lCurLoc;
 			if (lI == 1) {
@@ -418,7 +418,7 @@ public partial class NetProcessF : MonoBehaviour
 			++lCurLoc;
 			RaceF.gRAW_Ground[lRawNo] = (int) (PubF.ArrayNum(PubF.gArr, lCurLoc));
 			++lCurLoc;
-			RaceF.gRAW_Racecourse[lRawNo] = (string) RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCurLoc, true), typeof(string));
+			RaceF.gRAW_Racecourse[lRawNo] = PubF.ArrayStr(PubF.gArr, lCurLoc, true);
 			++lCurLoc;
 			RaceF.gRAW_Distance[lRawNo] = (int) (PubF.ArrayNum(PubF.gArr, lCurLoc));
 			++lCurLoc;
@@ -432,7 +432,7 @@ public partial class NetProcessF : MonoBehaviour
 			++lCurLoc;
 			RaceF.gRAW_SecondCredits[lRawNo] = (int) (PubF.ArrayNum(PubF.gArr, lCurLoc));
 			++lCurLoc;
-			RaceF.gRAW_Desc[lRawNo] = (string) RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCurLoc, true), typeof(string));
+			RaceF.gRAW_Desc[lRawNo] = PubF.ArrayStr(PubF.gArr, lCurLoc, true);
 			++lCurLoc;
 			// The race now belongs to this horse; choosing it again opens screen 16 without W01.
 			MainScrF.gOldWorldRace_SelectHorseNo = MainScrF.gSelectHorseNo;
@@ -476,7 +476,7 @@ public partial class NetProcessF : MonoBehaviour
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			lCurLoc = 0;
 			double lI;
-			lI = (double) (PubF.ArrayNum(PubF.gArr, lCurLoc));
+			lI = PubF.ArrayNum(PubF.gArr, lCurLoc);
 
 			++lCurLoc;
 			if (lI == 1) {

@@ -16,7 +16,7 @@ public partial class NetProcessF : MonoBehaviour
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lCurLoc = 0;
             double lI;
-            lI = (double) (PubF.ArrayNum(PubF.gArr, lCurLoc));
+            lI = PubF.ArrayNum(PubF.gArr, lCurLoc);
             
             ++lCurLoc;
             if (lI == 1) {
@@ -41,7 +41,7 @@ public partial class NetProcessF : MonoBehaviour
             }
         }
         else if (lMsgType == string.Empty) {
-            int lGCurMonth = 0;
+            int lHorseNo = 0;
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lCurLoc = 0;
             PubF.gNoofMonth = (long) (PubF.ArrayNum(PubF.gArr, lCurLoc));
@@ -53,16 +53,16 @@ public partial class NetProcessF : MonoBehaviour
             // Training and eating counters reset every month.
             MainScrF.gTrainingNew_Train = 0;
             MainScrF.gTrainingNew_Eat = 0;
-            lGCurMonth = 1;
+            lHorseNo = 1;
             // The loop starts at 1, so slot 0 of the horse arrays is never aged. Only horses with
             // no registered races age, by one month each, and the age stops at 180: a horse at 179
             // becomes 180 and is not aged again.
-            while (lGCurMonth < PubF.gHORID.length) {
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gHORRegisterRaceCount[lGCurMonth], 0) && PubF.ObjVal(PubF.gHORAge[lGCurMonth]) < 180) {
-                    PubF.gHORAge[lGCurMonth] = PubF.ObjVal(PubF.gHORAge[lGCurMonth]) + 1;
-                    PubF.gHORRegisterMonth[lGCurMonth] = 0;
+            while (lHorseNo < PubF.gHORID.length) {
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gHORRegisterRaceCount[lHorseNo], 0) && PubF.ObjVal(PubF.gHORAge[lHorseNo]) < 180) {
+                    PubF.gHORAge[lHorseNo] = PubF.ObjVal(PubF.gHORAge[lHorseNo]) + 1;
+                    PubF.gHORRegisterMonth[lHorseNo] = 0;
                 }
-                lGCurMonth++;
+                lHorseNo++;
             }
             lCurLoc = NetProcessF.PushPublicMsg(PubF.gArr, lCurLoc);
             // 6000 - 1 sets the wait until the next month request to 5999.
@@ -78,23 +78,23 @@ public partial class NetProcessF : MonoBehaviour
     /// </summary>
     public static int  PushPublicMsg(object lArr, int lNo)
     {
-        int lGTrs = 0;
-        int lGI1 = (int) (PubF.ArrayNum((UnityScript.Lang.Array) lArr, lNo));
+        int lMsgNo = 0;
+        int lMsgCount = (int) (PubF.ArrayNum((UnityScript.Lang.Array) lArr, lNo));
         ++lNo;
-        if (lGI1 > 0) {
-            PubF.gMsgUpdateTime = (string) Boo.Lang.Runtime.RuntimeServices.Coerce(PubF.ArrayStr((UnityScript.Lang.Array) lArr, lNo, false), typeof(string));
+        if (lMsgCount > 0) {
+            PubF.gMsgUpdateTime = PubF.ArrayStr((UnityScript.Lang.Array) lArr, lNo, false);
             ++lNo;
-            lGTrs = 1;
-            while (lGTrs <= lGI1) {
+            lMsgNo = 1;
+            while (lMsgNo <= lMsgCount) {
                 PubF.gMsgText.Push(PubF.ArrayStr((UnityScript.Lang.Array) lArr, lNo, true));
                 ++lNo;
                 PubF.gMsgUSRName.Push(PubF.ArrayStr((UnityScript.Lang.Array) lArr, lNo, true));
                 ++lNo;
-                lGTrs++;
+                lMsgNo++;
             }
             // Settings are saved only when new messages arrived, so gMsgUpdateTime persists with
             // them.
-            if (lGI1 > 0) {
+            if (lMsgCount > 0) {
                 SaveDataF.SaveSetting();
                 SaveDataF.DataSave();
             }
@@ -141,7 +141,7 @@ public partial class NetProcessF : MonoBehaviour
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lCurLoc = 0;
             double lI;
-            lI = (double) (PubF.ArrayNum(PubF.gArr, lCurLoc));
+            lI = PubF.ArrayNum(PubF.gArr, lCurLoc);
             
             ++lCurLoc;
             if (lI == 1) {

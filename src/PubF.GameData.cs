@@ -483,7 +483,7 @@ public partial class PubF : UnityEngine.MonoBehaviour
 	/// are not picked up either, because the rect is built only once.
 	/// </summary>
 	[NonSerialized]
-	public static UnityEngine.Rect ButWater = new UnityEngine.Rect(0f, 0f, (float)PubF.gScreenWidth, (float)PubF.gScreenHeight);
+	public static UnityEngine.Rect ButWater = new UnityEngine.Rect(0f, 0f, PubF.gScreenWidth, PubF.gScreenHeight);
 
 	[NonSerialized]
 	public static string gPWD = string.Empty;

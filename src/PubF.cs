@@ -216,8 +216,7 @@ public partial class PubF : MonoBehaviour {
 	public static long gUSR_CoinChamp_Count = 0;		
 	
 	/// <summary>
-	/// Kept as an int, not a bool, like the other yes/no values here. Tests should compare against
-	/// 0 rather than 1.
+	/// Kept as an int, not a bool, like the other yes/no values here.
 	/// </summary>
 	[System.NonSerializedAttribute]
 	public static int gUserSetPassword = 0;		
