@@ -1,7 +1,7 @@
 using UnityEngine;
 
 #pragma warning disable 219 // variable assigned but not used.
-#pragma warning disable 414 // variable assigned but not used.
+#pragma warning disable 414 // private field assigned but its value never used.
 
 [System.Serializable]
 public partial class MainScrF : MonoBehaviour {
