@@ -42,8 +42,8 @@ public partial class MainScrF : MonoBehaviour
         oldOblique = AddControl(oldOblique, PubF.gItemAddOblique, 0, RuntimeServices.UnboxInt32(PubF.gHORMaxOblique[gSelectHorseNo]));
         oldClockwise = AddControl(oldClockwise, PubF.gItemAddClockwise, 0, RuntimeServices.UnboxInt32(PubF.gHORMaxClockwise[gSelectHorseNo]));
         oldCounterClock = AddControl(oldCounterClock, PubF.gItemAddCounterClock, 0, RuntimeServices.UnboxInt32(PubF.gHORMaxCounterClock[gSelectHorseNo]));
-        // Left panel, 300 wide, holding one row per gear slot. The right panel, the second box, holds the
-        // choices for the slot picked here.
+        // Left panel, 300 wide, holding one row per gear slot. The right panel, the second box,
+        // holds the choices for the slot picked here.
         Vector4 box = DrawF.Draw_NewBox(2, 150, 100, 300, 540, false, string.Empty, false);
         // The scroll view starts 20 below the box top. Every hit rect built inside it adds the
         // same 20 (box.y + 20f), so change both together.
@@ -596,8 +596,8 @@ public partial class MainScrF : MonoBehaviour
             idx = 0;
             while (idx < ButSelectItemHH.Length)
             {
-                // Same layering as the noseband row: choices 3 to 5 go over base texture 0. Only the top
-                // draw's result is kept as the hit rect.
+                // Same layering as the noseband row: choices 3 to 5 go over base texture 0. Only
+                // the top draw's result is kept as the hit rect.
                 if (idx >= 3 && idx <= 5)
                 {
                     DrawF.DrawButtonDown(Texequipment_noisewool[0], posX, posY, lMDSelectItemHH[idx]);
